@@ -1,0 +1,45 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+using System;
+using LitJson;
+
+public class ReloadBtnMazhabi : MonoBehaviour
+{
+		public onone saveClass;
+		public GameObject ReloadBtnOn;
+		public GameObject ReloadBtnOnOff;
+
+
+		void Awake ()
+		{
+				StartCoroutine (ReloadLVLBtnMazhabi ());
+
+		}
+
+		IEnumerator ReloadLVLBtnMazhabi ()
+		{
+
+				// The server text must be a bare integer; Convert.ToInt32 throws on text that is
+				// empty or not a number, and no button state is set.
+				WWW www = new WWW ("http://203.0.113.10/game/levels/levelNumberMazhabi.txt");
+
+				yield return www;
+				int levelNumber = Convert.ToInt32 (www.text.Trim ());
+
+				saveClass.gamesaver8.LoadGameData ();
+
+				// The reload button lights only when the server count is strictly greater than the
+				// saved count.
+				if (levelNumber > saveClass.gamesaver8.levelNumberMazhabi) {
+						ReloadBtnOn.gameObject.SetActive (true);
+						ReloadBtnOnOff.gameObject.SetActive (false);
+				} else {
+			 
+						ReloadBtnOn.gameObject.SetActive (false);
+						ReloadBtnOnOff.gameObject.SetActive (true);
+				}
+		}
+		 
+		
+}
