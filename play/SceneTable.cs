@@ -1,0 +1,37 @@
+// What the missing Unity scenes would hold: for each scene, its GameObjects (name, tag) with
+// their components in order, onone first, and the fields that the code needs set and that no
+// placeholder can give. Each scene's list is in Scenes/.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public static partial class SceneTable
+{
+    public class Entry
+    {
+        public string Name, Tag = "Untagged";
+        public Type[] Types;
+        public Action<GameObject> Setup;
+
+        public GameObject Make()
+        {
+            var go = new GameObject(Name) { tag = Tag };
+            foreach (var t in Types) go.AddComponent(t);
+            return go;
+        }
+    }
+
+    public static readonly Dictionary<string, Func<Entry[]>> Scenes = new Dictionary<string, Func<Entry[]>>
+    {
+        ["Splash"] = Splash,
+        ["Main"] = Main,
+    };
+
+    static Entry E(string name, params Type[] types) => new Entry { Name = name, Types = types };
+    static Entry E<T>(string name, Action<T> setup, params Type[] more) where T : Component =>
+        new Entry { Name = name, Types = Prepend(typeof(T), more), Setup = go => setup(go.GetComponent<T>()) };
+    static Type[] Prepend(Type t, Type[] more) { var a = new Type[more.Length + 1]; a[0] = t; more.CopyTo(a, 1); return a; }
+    static Entry Onone() => E("onone", typeof(onone));
+    /// <summary>A music object found by tag, with its AudioSource.</summary>
+    static Entry Music(string tag) => new Entry { Name = tag, Tag = tag, Types = new[] { typeof(AudioSource) } };
+}

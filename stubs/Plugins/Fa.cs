@@ -1,0 +1,6 @@
+// Stand-in for the Persian text-shaping asset (letter joining and right-to-left order for
+// Unity's Text). A terminal shapes and orders Persian itself, so the text is returned unchanged.
+public static class Fa
+{
+    public static string faConvert(string text) => text;
+}
