@@ -193,8 +193,15 @@ public class Host : IDisposable
                 if (c is Text t && t.text != "" && t.enabled) sb.Append($"text {o.name}: {t.text}\n");
                 else if (c is Button b) sb.Append($"button {o.name}" + (Label(b) != "" ? $" [{Label(b)}]" : "") + (b.interactable ? "" : " (off)") + "\n");
                 else if (c is InputField f) sb.Append($"input {o.name}: {f.text}\n");
+                else if (c is Tile tile) sb.Append(TileLine(tile));
             }
         }
         return sb.ToString();
+    }
+
+    static string TileLine(Tile t)
+    {
+        var pos = t.transform.position;
+        return $"tile {t.TypeChar} row {t.row} col {t.column} at {pos.x.ToString(CultureInfo.InvariantCulture)},{pos.y.ToString(CultureInfo.InvariantCulture)}\n";
     }
 }

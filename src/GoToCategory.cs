@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using LitJSON;
+using LitJson;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Networking;

@@ -73,7 +73,7 @@ namespace UnityEngine
         public static void LogException(Exception e) => Out.WriteLine("Exception: " + e);
     }
 
-    public enum SleepTimeout { NeverSleep = -1, SystemSetting = -2 }
+    public static class SleepTimeout { public const int NeverSleep = -1; }
     public static class Screen
     {
         public static int sleepTimeout { get; set; }
