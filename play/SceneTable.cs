@@ -25,6 +25,21 @@ public static partial class SceneTable
     {
         ["Splash"] = Splash,
         ["Main"] = Main,
+        ["Category"] = Category,
+        ["LvlOmomi"] = LvlOmomi,
+        ["LvlTarane"] = LvlTarane,
+        ["LvlVarzeshi"] = LvlVarzeshi,
+        ["LvlIranGardi"] = LvlIranGardi,
+        ["LvlZarbolmasal"] = LvlZarbolmasal,
+        ["LvlEnglish"] = LvlEnglish,
+        ["LvlCinema"] = LvlCinema,
+        ["LvlUniversity"] = LvlUniversity,
+        ["LvlMazhabi"] = LvlMazhabi,
+        ["Core"] = Core,
+        ["CoreOnline"] = CoreOnline,
+        ["Ranking"] = Ranking,
+        ["Store"] = Store,
+        ["FreeBaloot"] = FreeBaloot,
     };
 
     static Entry E(string name, params Type[] types) => new Entry { Name = name, Types = types };

@@ -1,0 +1,4 @@
+public static partial class SceneTable
+{
+    static Entry[] CoreOnline() => new[] { Onone() };
+}
