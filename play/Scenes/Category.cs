@@ -1,4 +1,4 @@
 public static partial class SceneTable
 {
-    static Entry[] Category() => new[] { Onone() };
+    static Entry[] Category() => new[] { Onone(), E("GoToRankingCategory", typeof(GoToRankingCategory)), E("GoToSecne", typeof(GoToSecne)) };
 }
