@@ -1,4 +1,4 @@
 public static partial class SceneTable
 {
-    static Entry[] Main() => new[] { Onone() };
+    static Entry[] Main() => new[] { Onone(), E("GoToSecne", typeof(GoToSecne)) };
 }

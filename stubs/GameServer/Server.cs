@@ -32,6 +32,8 @@ namespace GameServer
         HttpListener listener;
 
         public string BaseUrl { get; private set; }
+        /// <summary>The server's clock when set (settings.json "clock", or the tests); else the machine's.</summary>
+        public DateTime? Clock;
 
         public Server(string dir = null)
         {
@@ -52,6 +54,7 @@ namespace GameServer
                     .Select(p => new Player { rand = p.GetProperty("rand").GetString(), user = p.GetProperty("user").GetString(), taj = p.GetProperty("taj").GetInt32() })
                     .ToList();
             }
+            if (settings.TryGetProperty("clock", out JsonElement clock)) Clock = clock.GetDateTime();
         }
 
         public void Start()
@@ -105,7 +108,7 @@ namespace GameServer
         byte[] Answer(string path, Dictionary<string, string> form)
         {
             string name = Path.GetFileNameWithoutExtension(path);
-            DateTime n = DateTime.Now;
+            DateTime n = Clock ?? DateTime.Now;
             if (path == "/")
                 return Text("<html><body>ok</body></html>");
             // PishnahadVizhe splits y/M/d/H/m
@@ -148,7 +151,7 @@ namespace GameServer
                     return Text(pl != null ? "YES" : "NO");
                 case "insert_user":
                 case "update_user":
-                    if (pl == null) table.Add(pl = new Player { rand = rand });
+                    if (pl == null || m.Groups[2].Value == "insert_user") table.Add(pl = new Player { rand = rand });
                     pl.user = form["user"];
                     pl.taj = int.Parse(form["taj"]);
                     return Text("OK");
