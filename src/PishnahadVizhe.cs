@@ -97,8 +97,6 @@ public class PishnahadVizhe : MonoBehaviour {
 				saveClass.gamesaver8.offerPrice = offerPriceCount;
 				saveClass.gamesaver8.realPrice = realPriceCount;
 				saveClass.gamesaver8.SaveGameData ();
-
-				StartCoroutine (DownloadDateFromServer2 ());
 			} 
 
 		}
