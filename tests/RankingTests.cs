@@ -11,7 +11,7 @@ public class RankingTests
         g.Host.Server.Clock = clock;
         g.Do("wait 4");
         var s = g.Saves;
-        s.gamesaver.user = "Sara"; s.gamesaver.id = "123456AB"; s.gamesaver.ScoreCount = total; s.gamesaver.SaveGameData();
+        s.gamesaver.user = "Sara"; s.gamesaver.id = "123456AB"; s.gamesaver.ScoreCount = total; s.gamesaver.BalootCount = 0; s.gamesaver.SaveGameData();
         s.gamesaver5.scoreDaily = daily; s.gamesaver5.scoreWeekly = weekly; s.gamesaver5.scoreOfLeagueLvl = league;
         s.gamesaver5.scoreWeeklyOfLeagueLvl = weeklyLeague; s.gamesaver5.SaveGameData();
         g.Do("click GoToSecne.go2Level Ranking", "wait 3");

@@ -76,7 +76,6 @@ namespace UnityEngine
             foreach (var c in coroutines.ToList()) if (!c.done && (c.waiting == null || c.waiting())) Step(c);
             coroutines.RemoveAll(c => c.done);
             foreach (var t in timers.Where(t => t.at <= Time.time + 1e-4f).ToList()) { timers.Remove(t); t.act(); }
-            Time.time += FrameTime;
             Time.frameCount++;
             var load = loads.FirstOrDefault(l => l.allowSceneActivation);
             if (load != null) { LoadNow(load.scene); load.isDone = true; }

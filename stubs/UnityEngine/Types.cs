@@ -59,7 +59,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get; internal set; }
+        public static float time => (float)(frameCount / 30.0);
         public static float deltaTime => Engine.FrameTime;
         public static int frameCount { get; internal set; }
     }
