@@ -1469,7 +1469,7 @@ public class LvlCinema : MonoBehaviour
 
 
         saveClass.gamesaver4.panelNumberCinema = countVarzeshi;
-        saveClass.gamesaver.SaveGameData();
+        saveClass.gamesaver4.SaveGameData();
     }
 
     public void back()
@@ -1678,7 +1678,7 @@ public class LvlCinema : MonoBehaviour
         }
 
         saveClass.gamesaver4.panelNumberCinema = countVarzeshi;
-        saveClass.gamesaver.SaveGameData();
+        saveClass.gamesaver4.SaveGameData();
     }
 
     public void reLoadBtn()
@@ -2038,7 +2038,7 @@ public class LvlCinema : MonoBehaviour
                         }
 
                         saveClass.gamesaver4.panelNumberCinema = countVarzeshi;
-                        saveClass.gamesaver.SaveGameData();
+                        saveClass.gamesaver4.SaveGameData();
                     }
                 }
 
@@ -2263,7 +2263,7 @@ public class LvlCinema : MonoBehaviour
                     }
 
                     saveClass.gamesaver4.panelNumberCinema = countVarzeshi;
-                    saveClass.gamesaver.SaveGameData();
+                    saveClass.gamesaver4.SaveGameData();
                 }
 
             }

@@ -1609,7 +1609,7 @@ public class LvlUniversity : MonoBehaviour
 		}
 		// The page is stored so Awake reopens it on the next visit.
 		saveClass.gamesaver5.panelNumberUniversity=countVarzeshi;
-		saveClass.gamesaver.SaveGameData();
+		saveClass.gamesaver5.SaveGameData();
 	}
 	public void back()
 	{
@@ -1821,7 +1821,7 @@ public class LvlUniversity : MonoBehaviour
 		}
 
 		saveClass.gamesaver5.panelNumberUniversity=countVarzeshi;
-		saveClass.gamesaver.SaveGameData();
+		saveClass.gamesaver5.SaveGameData();
 	}
 	/// <summary>
 	/// Fetches the level file again and overwrites the local copy.
@@ -2122,7 +2122,7 @@ public class LvlUniversity : MonoBehaviour
 						}
 
 						saveClass.gamesaver5.panelNumberUniversity=countVarzeshi;
-						saveClass.gamesaver.SaveGameData();
+						saveClass.gamesaver5.SaveGameData();
 					}
 					// A left swipe of more than 100 pixels moves forward one page. The page logic
 					// repeats that of next().
@@ -2339,7 +2339,7 @@ public class LvlUniversity : MonoBehaviour
 							countVarzeshi+=1;
 						}
 						saveClass.gamesaver5.panelNumberUniversity=countVarzeshi;
-						saveClass.gamesaver.SaveGameData();
+						saveClass.gamesaver5.SaveGameData();
 					}
 				}
 
