@@ -1,4 +1,30 @@
+using UnityEngine;
+using UnityEngine.UI;
+
 public static partial class SceneTable
 {
-    static Entry[] Category() => new[] { Onone() };
+    static Entry[] Category() => new[] {
+        Onone(),
+        E<categori>("Category", Locks, typeof(GoToCategory), typeof(UpdateTag), typeof(CategoryHelp), typeof(CheckForLeagueAvailable),
+            typeof(GoToRankingCategory), typeof(SwipeManager), typeof(SwipLvl), typeof(Score), typeof(GoToSecne), typeof(EnterSecne), typeof(SceneLoader)),
+    };
+
+    // categori's seven-entry arrays, in its order: the levels to play for a free unlock, the
+    // names infoForUnlock is called with, each lock (animated, with its text) and what shows
+    // when unlocked.
+    static void Locks(categori c)
+    {
+        string[] names = { "mazhabi", "varzeshi", "irangardi", "zarbolmasal", "english", "cinema", "university" };
+        for (int i = 0; i < 7; i++)
+        {
+            c.lvlnumber[i] = 5 * (i + 1);
+            c.nameOfCategory[i] = names[i];
+            c.categoryLock[i] = new GameObject("lock " + names[i]);
+            c.lockAnim[i] = c.categoryLock[i].AddComponent<Animator>();
+            c.categoryLockTxt[i] = new GameObject("lockText " + names[i]).AddComponent<Text>();
+            c.categoryLockTxt[i].transform.SetParent(c.categoryLock[i].transform, false);
+            c.categoryUnlock[i] = (GameObject)Host.Placeholder(typeof(GameObject), "unlocked " + names[i]);
+            c.particleUnlock[i] = (GameObject)Host.Placeholder(typeof(GameObject), "particles " + names[i]);
+        }
+    }
 }
