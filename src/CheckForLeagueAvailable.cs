@@ -45,7 +45,7 @@ public class CheckForLeagueAvailable : MonoBehaviour {
 
 		countOfLvlForShowLeague();
 
-		Music1 = GameObject.FindGameObjectWithTag("music2");
+		Music1 = GameObject.FindGameObjectWithTag("music1");
 		Music2 = GameObject.FindGameObjectWithTag("music2");
 		Music3 = GameObject.FindGameObjectWithTag("music3");
 		MusicCoreLeague = GameObject.FindGameObjectWithTag("MusicCoreLeague");

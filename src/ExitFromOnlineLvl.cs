@@ -23,7 +23,7 @@ public class ExitFromOnlineLvl : MonoBehaviour {
 
 	void Start()
 	{
-		Music1 = GameObject.FindGameObjectWithTag("music2");
+		Music1 = GameObject.FindGameObjectWithTag("music1");
 		Music2 = GameObject.FindGameObjectWithTag("music2");
 		Music3 = GameObject.FindGameObjectWithTag("music3");
 		Musiccore = GameObject.FindGameObjectWithTag ("MusicCoreLeague");

@@ -2273,10 +2273,12 @@ public class Grid : MonoBehaviour
         if (CategoryNum == 10)
         {
             lvl = 0;
+            StartCoroutine(LoadWordData3());
         }
         // Tiles must be created before BuildGrid writes letters into them.
         BuildSuffledIndexes();
         BuildGrid();
+        GetComponent<WordGame>().InitGame();
     }
 
     public void HiddenPanel()
