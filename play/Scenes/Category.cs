@@ -5,8 +5,14 @@ public static partial class SceneTable
 {
     static Entry[] Category() => new[] {
         Onone(),
-        E<categori>("Category", Locks, typeof(GoToCategory), typeof(UpdateTag), typeof(CategoryHelp), typeof(CheckForLeagueAvailable),
+        E<categori>("Category", c =>
+        {
+            Locks(c);
+            // the league card's lock panel starts shown
+            c.GetComponent<CheckForLeagueAvailable>().someLvlToUnlockOnlineLvlPanel = new GameObject("someLvlToUnlockOnlineLvlPanel");
+        }, typeof(GoToCategory), typeof(UpdateTag), typeof(CategoryHelp), typeof(CheckForLeagueAvailable),
             typeof(GoToRankingCategory), typeof(SwipeManager), typeof(SwipLvl), typeof(Score), typeof(GoToSecne), typeof(EnterSecne), typeof(SceneLoader)),
+        Music("music1"), Music("music2"), Music("music3"), Music("MusicCoreLeague"),
     };
 
     // categori's seven-entry arrays, in its order: the levels to play for a free unlock, the
