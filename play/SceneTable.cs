@@ -24,7 +24,7 @@ public static partial class SceneTable
     public static readonly Dictionary<string, Func<Entry[]>> Scenes = new Dictionary<string, Func<Entry[]>>
     {
         ["Splash"] = Splash,
-        ["Main"] = Main,
+        ["Main"] = MainMenu,
         ["Category"] = Category,
         ["LvlOmomi"] = LvlOmomi,
         ["LvlTarane"] = LvlTarane,

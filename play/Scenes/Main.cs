@@ -5,7 +5,7 @@ public static partial class SceneTable
 {
     // The update panel that User opens is the one UpdatePanel closes; Eydi reads the coin count
     // that Score shows.
-    static Entry[] Main() => new[] { Onone(),
+    static Entry[] MainMenu() => new[] { Onone(),
         E<User>("Main", u =>
         {
             u.updatePanel = u.GetComponent<UpdatePanel>().updatePanel = new GameObject("updatePanel");
