@@ -2276,7 +2276,7 @@ public class Grid : MonoBehaviour
         }
         // Tiles must be created before BuildGrid writes letters into them.
         BuildSuffledIndexes();
-        BuildGrid();
+        GetComponent<WordGame>().InitGame();
     }
 
     public void HiddenPanel()
