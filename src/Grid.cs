@@ -2274,6 +2274,10 @@ public class Grid : MonoBehaviour
         {
             lvl = 0;
         }
+        // A new puzzle starts with no word found and not won, however the last one was left.
+        TaraneTrueHarf = 0;
+        WordGame.nums = 0;
+        WordGame.WinIsTrue = false;
         // Tiles must be created before BuildGrid writes letters into them.
         BuildSuffledIndexes();
         GetComponent<WordGame>().InitGame();
@@ -2360,14 +2364,10 @@ public class Grid : MonoBehaviour
         countScore.gameObject.SetActive(true);
         countBaloot.gameObject.SetActive(true);
 
-        // The time since tapsellTimeStart is rebuilt from its Hours, Minutes and Seconds parts and
-        // compared with 14400 s (4 hours). While that time is not over, the video clue button
-        // stays disabled.
+        // The time since tapsellTimeStart is compared with 14400 s (4 hours). While that time is
+        // not over, the video clue button stays disabled.
         var d = nowTapesel.Subtract(saveClass.gamesaver5.tapsellTimeStart);
-        int hr = d.Hours;
-        int min = d.Minutes;
-        int sec = d.Seconds;
-        int TotalSeconds = (hr*3600) + (min*60) + sec;
+        long TotalSeconds = (long)d.TotalSeconds;
 
         diferSecondHaTEP = 14400 - TotalSeconds;
 
