@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's player loop: lifecycle messages, coroutines, Invoke, simulated
+// Stand-in for the Unity engine's player loop: lifecycle messages, coroutines, simulated
 // time and scene loading. A host (play, the tests) sets SceneBuilder and calls Frame().
 using System;
 using System.Collections;
@@ -43,7 +43,6 @@ namespace UnityEngine
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<(float at, Action act, MonoBehaviour owner)> timers = new List<(float, Action, MonoBehaviour)>();
         static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static bool building;
@@ -57,7 +56,6 @@ namespace UnityEngine
             foreach (var o in objects.ToList()) if (o.transform.parent == null) o.DestroyTree();
             objects.Clear();
             coroutines.Clear();
-            timers.Clear();
             loads.Clear();
             Input.Clear();
             SceneName = name;
@@ -72,10 +70,9 @@ namespace UnityEngine
         public static void Frame()
         {
             foreach (var mb in Behaviours()) { if (!mb.started && mb.awoken) { mb.started = true; Message(mb, "Start"); } }
-            foreach (var mb in Behaviours()) if (mb.started && mb.enabled && mb.gameObject.activeInHierarchy) Message(mb, "Update");
+            foreach (var mb in Behaviours()) if (mb.started && mb.gameObject.activeInHierarchy) Message(mb, "Update");
             foreach (var c in coroutines.ToList()) if (!c.done && (c.waiting == null || c.waiting())) Step(c);
             coroutines.RemoveAll(c => c.done);
-            foreach (var t in timers.Where(t => t.at <= Time.time + 1e-4f).ToList()) { timers.Remove(t); t.act(); }
             Time.frameCount++;
             var load = loads.FirstOrDefault(l => l.allowSceneActivation);
             if (load != null) { LoadNow(load.scene); load.isDone = true; }
@@ -153,11 +150,6 @@ namespace UnityEngine
             }
             c.done = true;
         }
-
-        internal static void StopAll(MonoBehaviour owner) { foreach (var c in coroutines) if (c.owner == (object)owner) c.done = true; }
-
-        internal static void Schedule(float at, Action act, MonoBehaviour owner = null) => timers.Add((at, act, owner));
-        internal static void CancelFor(MonoBehaviour owner) => timers.RemoveAll(t => t.owner == (object)owner);
 
         /// <summary>The fields Unity would serialize: public, or private with [SerializeField].</summary>
         public static IEnumerable<FieldInfo> Fields(Type t)

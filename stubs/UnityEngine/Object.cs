@@ -25,15 +25,13 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
-        public static void Destroy(Object o, float t = 0f)
+        public static void Destroy(Object o)
         {
             if (o is null) return;
-            if (t > 0) { Engine.Schedule(Time.time + t, () => Destroy(o)); return; }
             if (o is GameObject go) go.DestroyTree();
             else if (o is Component c && c.gameObject != null) { c.gameObject.components.Remove(c); c.destroyed = true; }
             else o.destroyed = true;
         }
-        public static void DontDestroyOnLoad(Object o) { }
 
         public static T Instantiate<T>(T original) where T : Object
         {
@@ -65,7 +63,6 @@ namespace UnityEngine
         }
 
         public GameObject gameObject => this;
-        public bool activeSelf => active;
         public bool activeInHierarchy => !destroyed && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
@@ -87,7 +84,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() => (T)(object)components.FirstOrDefault(c => c is T);
         public Component[] GetComponents() => components.Where(c => !c.destroyed).ToArray();
-        public Component GetComponent(Type t) => components.FirstOrDefault(t.IsInstanceOfType);
         public T GetComponentInChildren<T>()
         {
             var c = GetComponent<T>();
@@ -152,18 +148,13 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject?.transform;
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public new string name { get => gameObject != null ? gameObject.name : base.name; set { if (gameObject != null) gameObject.name = value; else base.name = value; } }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type t) => gameObject.GetComponent(t);
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         internal virtual Component Copy() => (Component)MemberwiseClone();
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
+    public class Behaviour : Component { }
 
     public class MonoBehaviour : Behaviour
     {
@@ -177,16 +168,6 @@ namespace UnityEngine
             var m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             return StartCoroutine((IEnumerator)m.Invoke(this, null));
         }
-        public void StopCoroutine(Coroutine c) { if (c != null) c.done = true; }
-        public void StopAllCoroutines() => Engine.StopAll(this);
-
-        public void Invoke(string methodName, float time) => Engine.Schedule(Time.time + time, () => Call(methodName), this);
-        public void CancelInvoke() => Engine.CancelFor(this);
-        internal void Call(string methodName)
-        {
-            if (!this || !gameObject.activeInHierarchy) return;
-            GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
-        }
     }
 
     public class Transform : Component, IEnumerable
@@ -194,8 +175,6 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         Transform _parent;
         public Vector3 position;
-        public Vector3 localPosition { get => position; set => position = value; }
-        public Vector3 localScale = Vector3.one;
 
         public Transform parent { get => _parent; set => SetParent(value, true); }
         public void SetParent(Transform p, bool worldPositionStays)
@@ -206,7 +185,6 @@ namespace UnityEngine
             if (gameObject.activeInHierarchy) Engine.Activate(gameObject);
         }
         public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
         internal override Component Copy() => throw new InvalidOperationException();
     }

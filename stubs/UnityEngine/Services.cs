@@ -64,22 +64,20 @@ namespace UnityEngine
     }
 
     /// <summary>The request finishes inside the constructor, so isDone is true at once.</summary>
-    public class WWW : IDisposable
+    public class WWW
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-        public string url { get; }
         public byte[] bytes { get; private set; } = new byte[0];
         public string error { get; private set; }
         public bool isDone => true;
         public float progress => 1f;
         public int bytesDownloaded => bytes.Length;
         public string text => Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF');
-        public Texture2D texture => new Texture2D(2, 2) { name = url };
+        public Texture2D texture => new Texture2D(2, 2);
 
         public WWW(string url) : this(url, (WWWForm)null) { }
         public WWW(string url, WWWForm form)
         {
-            this.url = url;
             (bytes, error) = Fetch(url, form?.fields);
         }
 
@@ -102,13 +100,11 @@ namespace UnityEngine
             var u = new Uri(url);
             return Engine.HostMap.TryGetValue(u.Host, out var b) ? b.TrimEnd('/') + u.PathAndQuery : url;
         }
-
-        public void Dispose() { }
     }
 
     /// <summary>Answers as a phone on which the asked-for app is not installed; an intent that is
     /// started opens its data URI.</summary>
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         readonly string className;
         string data;
@@ -124,7 +120,6 @@ namespace UnityEngine
         }
         public T GetStatic<T>(string field) => typeof(T) == typeof(string) ? (T)(object)(className + "." + field) : (T)(object)new AndroidJavaObject(field);
         public T CallStatic<T>(string method, params object[] args) => (T)(object)new AndroidJavaObject(method) { data = args.FirstOrDefault() as string };
-        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
@@ -135,12 +130,9 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name; }
-
     public static class SceneManager
     {
         public static AsyncOperation LoadSceneAsync(string sceneName) => Engine.QueueLoad(sceneName, true);
         public static void LoadScene(string sceneName) => Engine.QueueLoad(sceneName, true);
-        public static Scene GetActiveScene() => new Scene { name = Engine.SceneName };
     }
 }

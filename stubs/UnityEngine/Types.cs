@@ -10,12 +10,9 @@ namespace UnityEngine
     {
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
-        public float magnitude => (float)Math.Sqrt(x * x + y * y);
-        public void Normalize() { var m = magnitude; if (m > 1e-5f) { x /= m; y /= m; } else { x = y = 0; } }
+        public void Normalize() { var m = (float)Math.Sqrt(x * x + y * y); if (m > 1e-5f) { x /= m; y /= m; } else { x = y = 0; } }
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-        public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
-        public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
         public override string ToString() => $"({x:0.00}, {y:0.00})";
     }
 
@@ -23,10 +20,6 @@ namespace UnityEngine
     {
         public float x, y, z;
         public Vector3(float x, float y, float z = 0) { this.x = x; this.y = y; this.z = z; }
-        public static Vector3 zero => new Vector3(0, 0, 0);
-        public static Vector3 one => new Vector3(1, 1, 1);
-        public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
     }
 
@@ -46,7 +39,6 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public static float Abs(float f) => Math.Abs(f);
         public static int Abs(int i) => Math.Abs(i);
     }
 
@@ -54,7 +46,6 @@ namespace UnityEngine
     {
         static readonly System.Random rng = new System.Random();
         public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);
-        public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
     }
 
     public static class Time
@@ -69,7 +60,6 @@ namespace UnityEngine
         /// <summary>Where log lines go; the host may point it elsewhere.</summary>
         public static System.IO.TextWriter Out = Console.Error;
         public static void Log(object message) => Out.WriteLine(message);
-        public static void LogError(object message) => Out.WriteLine("Error: " + message);
         public static void LogException(Exception e) => Out.WriteLine("Exception: " + e);
     }
 
@@ -92,15 +82,13 @@ namespace UnityEngine
     {
         static Touch[] touchList = new Touch[0];
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), pressed = new HashSet<KeyCode>();
-        static bool mouseDown, mouseUp, mouseHeld;
+        static bool mouseDown, mouseUp;
 
         public static Vector3 mousePosition { get; private set; }
         public static Touch[] touches => touchList.ToArray();
-        public static int touchCount => touchList.Length;
         public static Touch GetTouch(int i) => touchList[i];
         public static bool GetMouseButtonDown(int b) => b == 0 && mouseDown;
         public static bool GetMouseButtonUp(int b) => b == 0 && mouseUp;
-        public static bool GetMouseButton(int b) => b == 0 && mouseHeld;
         public static bool GetKey(KeyCode k) => held.Contains(k);
         public static bool GetKeyDown(KeyCode k) => pressed.Contains(k);
 
@@ -110,7 +98,6 @@ namespace UnityEngine
             mousePosition = at;
             mouseDown = phase == TouchPhase.Began;
             mouseUp = phase == TouchPhase.Ended;
-            mouseHeld = phase != TouchPhase.Ended;
             touchList = new[] { new Touch { position = at, phase = phase } };
         }
         /// <summary>Host: a key held for the next frame.</summary>
@@ -119,7 +106,7 @@ namespace UnityEngine
         public static void Clear()
         {
             touchList = new Touch[0];
-            mouseDown = mouseUp = mouseHeld = false;
+            mouseDown = mouseUp = false;
             held.Clear();
             pressed.Clear();
         }
@@ -151,10 +138,8 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object, new() => new T { name = path };
     }
 
-    public class AudioClip : Object { }
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
