@@ -115,18 +115,17 @@ public class Host : IDisposable
 
     static void Frame() { Engine.Frame(); Input.Clear(); }
 
-    public static T Find<T>() where T : Component
+    // The scene's first active component that fits, else its first inactive one.
+    static Component Pick(Func<Component, bool> fits)
     {
-        var all = Engine.Objects.SelectMany(o => o.GetComponents()).OfType<T>().ToList();
+        var all = Engine.Objects.SelectMany(o => o.GetComponents()).Where(fits).ToList();
         return all.FirstOrDefault(c => c.gameObject.activeInHierarchy) ?? all.FirstOrDefault();
     }
 
-    static Component FindByName(string typeName)
-    {
-        var all = Engine.Objects.SelectMany(o => o.GetComponents()).Where(c => c.GetType().Name == typeName).ToList();
-        return all.FirstOrDefault(c => c.gameObject.activeInHierarchy) ?? all.FirstOrDefault()
-            ?? throw new ArgumentException("no " + typeName + " in scene " + Engine.SceneName);
-    }
+    public static T Find<T>() where T : Component => (T)Pick(c => c is T);
+
+    static Component FindByName(string typeName) =>
+        Pick(c => c.GetType().Name == typeName) ?? throw new ArgumentException("no " + typeName + " in scene " + Engine.SceneName);
 
     // click Type.method [arg]: what a Button wired in the missing scene would call.
     static void Click(string arg)

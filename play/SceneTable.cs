@@ -47,6 +47,16 @@ public static partial class SceneTable
         new Entry { Name = name, Types = Prepend(typeof(T), more), Setup = go => setup(go.GetComponent<T>()) };
     static Type[] Prepend(Type t, Type[] more) { var a = new Type[more.Length + 1]; a[0] = t; more.CopyTo(a, 1); return a; }
     static Entry Onone() => E("onone", typeof(onone));
+    /// <summary>The puzzle's tile prefab: a Tile under a hidden holder, as a prefab sits outside the scene.</summary>
+    static GameObject TilePrefab()
+    {
+        var holder = new GameObject("prefabs");
+        holder.SetActive(false);
+        var tile = new GameObject("gridTile");
+        tile.AddComponent<Tile>();
+        tile.transform.parent = holder.transform;
+        return tile;
+    }
     /// <summary>A music object found by tag, with its AudioSource.</summary>
     static Entry Music(string tag) => new Entry { Name = tag, Tag = tag, Types = new[] { typeof(AudioSource) } };
 }

@@ -16,12 +16,7 @@ public static partial class SceneTable
 
     static void Wire(Grid g)
     {
-        // The tile prefab: a Tile under a hidden holder, as a prefab sits outside the scene.
-        var holder = new GameObject("prefabs");
-        holder.SetActive(false);
-        var tile = new GameObject("gridTile");
-        tile.AddComponent<Tile>();
-        tile.transform.parent = holder.transform;
+        var tile = TilePrefab();
         g.gridTileGO2 = g.gridTileGO3 = g.gridTileGO4 = g.gridTileGO5 = g.gridTileGO6 =
             g.gridTileGO2En = g.gridTileGO3En = g.gridTileGO4En = g.gridTileGO5En = tile;
         var w = g.GetComponent<WordGame>();

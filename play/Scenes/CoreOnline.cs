@@ -11,11 +11,7 @@ public static partial class SceneTable
         Onone(),
         E<Grid>("GameView", g =>
         {
-            var tile = new GameObject("tile");
-            tile.AddComponent<Tile>();
-            var prefabs = new GameObject("prefabs");
-            prefabs.SetActive(false);
-            tile.transform.parent = prefabs.transform;
+            var tile = TilePrefab();
             g.gridTileGO2 = g.gridTileGO3 = g.gridTileGO4 = g.gridTileGO5 = g.gridTileGO6 = tile;
             g.CWordOnline = Enumerable.Range(0, 10).Select(i => LeagueText("CWordOnline" + i, "")).ToList();
             g.SureDecBalootPanel = GameObject.Find("readytoPlayPanel");
