@@ -2268,6 +2268,7 @@ public class Grid : MonoBehaviour
         {
             SureDecBalootPanel.gameObject.SetActive(true);
             lvl = 0;
+            StartCoroutine(LoadWordData3());
         }
 
         if (CategoryNum == 10)

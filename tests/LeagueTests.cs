@@ -140,4 +140,17 @@ public class LeagueTests
         g.Do("wait 2");
         Assert.StartsWith("scene Category", g.Screen);
     }
+
+    [Fact]
+    public void TheOlderOnlineModeFromMainPlaysTheLeagueFileAsAPuzzle()
+    {
+        using var g = new Game();
+        g.Do("wait 4", "type User.UserTxt Sara", "click User.onButtonClick", "click OnlineLvl.btnc", "wait 3");
+        Assert.Contains("shown SureDecBalootPanel", g.Screen);
+        g.Do("click Grid.okeyBtnLeague");
+        g.Do(Words);
+        g.Do("wait 8");
+        Assert.Contains("shown WinBoxPanel\n", g.Screen);
+        Assert.Equal((513, 10), (g.Saves.gamesaver.BalootCount, g.Saves.gamesaver.ScoreCount));
+    }
 }
