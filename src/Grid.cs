@@ -4101,6 +4101,8 @@ public class Grid : MonoBehaviour
     {
         wordSource = wordSources[lvl];
         var wordsourceckeck = wordSource;
+        // Each call counts the decoys that are left from zero.
+        countOfWrongHarf = countIEven = countIOdd = 0;
 
         // Normally only the first answer counts. In category 1 from lvl 79 on, the first two
         // answers are joined.
@@ -4133,14 +4135,18 @@ public class Grid : MonoBehaviour
         for (int i = 0; i < wordSourceCheked.Length; i++)
         {
             print("i " + i + wordSourceCheked[i]);
+            // A decoy that an earlier removal hid (letter k sits in column k / ROWS, row k % ROWS)
+            // is not counted again.
+            if (!wordSourceCheked[i].Equals('\0') && !gridTiles[i / ROWS][i % ROWS].gameObject.activeInHierarchy)
+            {
+                wordSourceCheked[i] = '\0';
+            }
             if (!wordSourceCheked[i].Equals('\0'))
             {
                 countOfWrongHarf += 1;
             }
         }
 
-        // countOfWrongHarf, countIEven and countIOdd are fields that are only reset when the
-        // component is created, so their totals carry over between calls.
         if (countOfWrongHarf > 4)
         {
             for (var i = 0; i < wordSourceCheked.Length; i++)

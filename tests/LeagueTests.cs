@@ -144,6 +144,7 @@ public class LeagueTests
     [Fact]
     public void TheOlderOnlineModeFromMainPlaysTheLeagueFileAsAPuzzle()
     {
+        Grid.maxLevel = 0;  // as a new run has it: no level map opened yet (a map's is kept, and the level pays only at it)
         using var g = new Game();
         g.Do("wait 4", "type User.UserTxt Sara", "click User.onButtonClick", "click OnlineLvl.btnc", "wait 3");
         Assert.Contains("shown SureDecBalootPanel", g.Screen);

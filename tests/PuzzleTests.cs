@@ -161,6 +161,17 @@ public class PuzzleTests
         Assert.Equal(50 + 13 + 13, g.Saves.gamesaver.BalootCount);
     }
 
+    // Zarbolmasal 1 has five decoys: the video hides the two on odd places, the paid removal the three left.
+    [Fact]
+    public void ThePaidDecoyRemovalAfterTheVideoTakesTheDecoysLeft()
+    {
+        using var g = Puzzle(5, 0, s => { s.gamesaver.isCoreHelpSeen = true; s.gamesaver.BalootCount = 200; });
+        g.Do("click myTapsell.showAdSarnakhVideo", "click Grid.sarnakhVideoFunc");
+        Assert.Equal(7, Tiles(g));
+        g.Do("click Grid.btnHazfHorofWithBaloot");
+        Assert.Equal((4, 0), (Tiles(g), g.Saves.gamesaver.BalootCount));
+    }
+
     // The video's cooldown is four hours since the last one, whole days counted.
     [Fact]
     public void TheHintVideoIsOnAfterNextADayAfterTheLast()
