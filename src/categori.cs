@@ -135,7 +135,8 @@ public class categori : MonoBehaviour
 		for (int i = 0; i < lvlnumber.Length; i++)
 		{
 			categoryLockTxt[i].text = Fa.faConvert("مرحله") + " " + (lvlnumber[i] - LvlPlayed);
-			if (LvlPlayed >= lvlnumber[i])
+			// A category bought with coins is open whatever was played.
+			if (LvlPlayed >= lvlnumber[i] || gameSaverArray[i])
 			{
 				if (gameSaverArray[i] == false)
 				{

@@ -35,10 +35,13 @@ public class CategoryTests
     }
 
     [Fact]
-    public void BuyingACategoryChargesOnlyForTheConfirmedOne()
+    public void BuyingACategoryChargesOnlyForTheConfirmedOne_ItStaysOpen()
     {
-        using var g = At("Category", o => { o.gamesaver.BalootCount = 5000; Save(o.gamesaver); });
-        g.Do("click GoToCategory.havebalootCinema");
+        using var g = new Game();
+        g.Do("wait 4");
+        g.Saves.gamesaver.BalootCount = 5000;
+        Save(g.Saves.gamesaver);
+        g.Do("click GoToSecne.go2Level Category", "wait 1", "click GoToCategory.havebalootCinema");
         Assert.Contains("shown noBalootPanel", g.Screen);
         g.Do("click GoToCategory.havebalootIran", "click GoToCategory.closeSureBuyPanel", "click GoToCategory.GoToLvl", "wait 2");
         Assert.DoesNotContain("shown sureBuyPanel", g.Screen);
@@ -48,8 +51,11 @@ public class CategoryTests
         g.Do("click GoToCategory.GoToLvl", "wait 2");
         Assert.StartsWith("scene LvlVarzeshi", g.Screen);
         Assert.Equal(1000, g.Saves.gamesaver.BalootCount);
-        Assert.True(g.Saves.gamesaver.varzeshi);
         Assert.False(g.Saves.gamesaver.irangardi);
+        g.Do("key escape", "wait 3");
+        Assert.Contains("shown unlocked varzeshi", g.Screen);
+        Assert.DoesNotContain("lockText varzeshi", g.Screen);
+        Assert.Contains("lockText irangardi", g.Screen);
     }
 
     [Fact]
