@@ -186,13 +186,14 @@ public class Host : IDisposable
         var live = Engine.Objects.Where(o => o.activeInHierarchy).ToList();
         foreach (var o in live)
         {
-            if (o.GetComponents().Length == 1 && o.transform.childCount == 0) sb.Append("shown " + o.name + "\n");
+            if (o.GetComponents().Length == 1) sb.Append("shown " + o.name + "\n");
             foreach (var c in o.GetComponents())
             {
                 if (c is Text t && t.text != "") sb.Append($"text {o.name}: {t.text}\n");
                 else if (c is Button b) sb.Append($"button {o.name}" + (Label(b) != "" ? $" [{Label(b)}]" : "") + (b.interactable ? "" : " (off)") + "\n");
                 else if (c is InputField f) sb.Append($"input {o.name}: {f.text}\n");
                 else if (c is Tile tile) sb.Append(TileLine(tile));
+                else if (c is Animator a && a.state != "") sb.Append($"animation {o.name}: {a.state}\n");
             }
         }
         return sb.ToString();

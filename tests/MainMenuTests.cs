@@ -36,8 +36,11 @@ public class MainMenuTests
     public void RegisterShowsTheIdAndStartsTheTour()
     {
         using var g = new Game();
-        g.Do("wait 4", "type User.UserTxt ab", "click User.onButtonClick");
+        g.Do("wait 4");
+        Assert.Contains("text Darkhast: نام شریفتون؟", g.Screen);
+        g.Do("type User.UserTxt ab", "click User.onButtonClick");
         Assert.Contains("shown dialogErrorName", g.Screen);
+        Assert.Contains("text request: نام انتخابی باید بین 3 تا 15 حرف باشه", g.Screen);
         g.Do("click User.closePanel", "type User.UserTxt Sara", "click User.onButtonClick");
         Assert.Matches(@"^\d+[A-Z]{2}$", S(g).id);
         var screen = g.Screen;
@@ -99,7 +102,7 @@ public class MainMenuTests
         Assert.DoesNotContain("shown SettingPanel", g.Screen);
         Assert.True(S(g).enableNotification);
         g.Do("click sazandegan.Opensazandeganpanel", "type TellToFriend.friendIdTxt 12345AB");
-        Assert.Equal("comein", Engine.Objects.First(o => o.name == "sazandeganAnim").GetComponent<Animator>().state);
+        Assert.Contains("animation sazandeganAnim: comein\n", g.Screen);
         Assert.Equal("12345AB", Host.Find<TellToFriend>().friendId);
         g.Do("click Exit.buttonClick");
         Assert.Contains("shown panel\n", g.Screen);
