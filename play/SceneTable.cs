@@ -57,6 +57,18 @@ public static partial class SceneTable
         tile.transform.parent = holder.transform;
         return tile;
     }
+    /// <summary>Fields of these scripts that share a name and engine type, still empty, get one object between them.</summary>
+    static void OneEach(params Component[] scripts)
+    {
+        var one = new Dictionary<string, object>();
+        foreach (var c in scripts)
+            foreach (var f in Engine.Fields(c.GetType()))
+                if (f.GetValue(c) == null && f.FieldType.Assembly == typeof(GameObject).Assembly && !f.FieldType.IsArray)
+                {
+                    if (!one.TryGetValue(f.Name + f.FieldType, out var v)) one[f.Name + f.FieldType] = v = Host.Placeholder(f.FieldType, f.Name);
+                    f.SetValue(c, v);
+                }
+    }
     /// <summary>A music object found by tag, with its AudioSource.</summary>
     static Entry Music(string tag) => new Entry { Name = tag, Tag = tag, Types = new[] { typeof(AudioSource) } };
 }

@@ -64,7 +64,9 @@ public class CategoryTests
         using var g = At("Category", o => { o.gamesaver8.levelNumberTarane = 195; o.gamesaver8.SaveGameData(); });
         Assert.Contains("shown updateTagOmomi", g.Screen);
         Assert.DoesNotContain("shown updateTagTarane", g.Screen);
-        Assert.Contains("shown HelpPanel", g.Screen);
+        Assert.Contains("shown HelpPanel\nshown step1\nshown mrmokh\nshown dialogBox\n", g.Screen);
+        g.Do("click CategoryHelp.deActiveBtn");
+        Assert.DoesNotContain("step1", g.Screen);
         g.Do("click GoToSecne.go2Level Category", "wait 2");
         Assert.DoesNotContain("shown HelpPanel", g.Screen);
     }

@@ -77,6 +77,7 @@ public class LeagueTests
     {
         using var g = InRound();
         Assert.Contains("text chornometer: 02 :30", g.Screen);
+        Assert.Contains("text baloot: 1000\n", g.Screen);
         g.Do("wait 3", Words[0]);
         Assert.Contains("text countOfWordTxt: 4", g.Screen);
         Assert.Contains("text scoreOnlineTxt: 500", g.Screen);

@@ -64,8 +64,11 @@ public class RankingTests
     public void APlacePrizeIsPaidOnceInTheWindow()
     {
         using var g = Open(weekly: 3000, clock: new DateTime(2026, 12, 18, 22, 30, 0)); // a Friday, 22:30
-        g.Do("click RankingBtn.showRankingDaily", "wait 3", "click RankingPrize.secoendPersonDaily");
+        g.Do("click RankingBtn.showRankingDaily", "wait 3");
+        Shows(g, "shown rankingDailySecond");
+        g.Do("click RankingPrize.secoendPersonDaily");
         Shows(g, "shown panelGetGiftDaily");
+        Assert.DoesNotContain("shown rankingDailySecond", g.Screen);
         Assert.Equal(1000, g.Saves.gamesaver.BalootCount);
         g.Do("click RankingPrize.secoendPersonDaily");
         Shows(g, "shown panelYouAreGetGift");

@@ -10,6 +10,11 @@ public static partial class SceneTable
             Locks(c);
             // the league card's lock panel starts shown
             c.GetComponent<CheckForLeagueAvailable>().someLvlToUnlockOnlineLvlPanel = new GameObject("someLvlToUnlockOnlineLvlPanel");
+            // the tutorial's first step shows inside its panel
+            var h = c.GetComponent<CategoryHelp>();
+            h.HelpPanel = (GameObject)Host.Placeholder(typeof(GameObject), "HelpPanel");
+            GameObject InPanel(string name) { var go = new GameObject(name); go.transform.SetParent(h.HelpPanel.transform, false); return go; }
+            (h.step1, h.mrmokh, h.dialogBox) = (InPanel("step1"), InPanel("mrmokh"), InPanel("dialogBox"));
         }, typeof(GoToCategory), typeof(UpdateTag), typeof(CategoryHelp), typeof(CheckForLeagueAvailable),
             typeof(GoToRankingCategory), typeof(SwipeManager), typeof(SwipLvl), typeof(Score), typeof(GoToSecne), typeof(EnterSecne), typeof(SceneLoader)),
         Music("music1"), Music("music2"), Music("music3"), Music("MusicCoreLeague"),

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -33,13 +32,6 @@ public static partial class SceneTable
         t.panelTapsellEach4lvlVideo = g.panelEach4lvlVideo = (GameObject)Host.Placeholder(typeof(GameObject), "panelEach4lvlVideo");
         t.videoBtn = g.DoublePrizVideo = (GameObject)Host.Placeholder(typeof(GameObject), "DoublePrizVideo");
         // The puzzle's scripts name the same panel, label or tutorial step alike: one object each.
-        var one = new Dictionary<string, object>();
-        foreach (var c in new Component[] { g, w, b, Host.Find<CoreHelp>(), t })
-            foreach (var f in Engine.Fields(c.GetType()))
-                if (f.GetValue(c) == null && f.FieldType.Assembly == typeof(GameObject).Assembly && !f.FieldType.IsArray)
-                {
-                    if (!one.TryGetValue(f.Name + f.FieldType, out var v)) one[f.Name + f.FieldType] = v = Host.Placeholder(f.FieldType, f.Name);
-                    f.SetValue(c, v);
-                }
+        OneEach(g, w, b, Host.Find<CoreHelp>(), t);
     }
 }

@@ -23,6 +23,13 @@ public static partial class SceneTable
             w.tileSelect = new GameObject("tileSelect").AddComponent<AudioSource>().gameObject;
             w.tileDorost = new GameObject("tileDorost").AddComponent<AudioSource>().gameObject;
         }, typeof(WordGame), typeof(WordData)),
+        // Score loads the coins and the total score into WordGame's Texts, as in Core
+        E<Score>("Score", s =>
+        {
+            var w = Host.Find<WordGame>();
+            s.Baloot = w.balootTxt;
+            s.Score1 = w.scoreTxt = LeagueText("score", "");
+        }),
         E("InputController", typeof(InputController)),
         E<TimeOnline>("TimeOnline", t =>
         {

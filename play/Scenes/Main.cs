@@ -15,7 +15,7 @@ public static partial class SceneTable
             typeof(UpdatePanel), typeof(CheckInstallPorsoonPorsoon), typeof(OtherGame), typeof(Eydi), typeof(PishnahadVizhe),
             typeof(checkInternet), typeof(TimeForRanking), typeof(ShowGiftBoxRank), typeof(Score), typeof(TellToFriend),
             typeof(ConfigOneSingal), typeof(AnalyticsTiming), typeof(omoomiAnalytic), typeof(ChangeData), typeof(OnlineLvl),
-            typeof(GoToSecne), typeof(EnterSecne), typeof(SceneLoader), typeof(ConvetToPer)),
+            typeof(GoToSecne), typeof(EnterSecne), typeof(SceneLoader), typeof(ConvetToPer), typeof(DialogText)),
         E("GameObjectHelp", typeof(MainSecneHelp)),
         Music("music1"), Music("music2"), Music("music3") };
 }

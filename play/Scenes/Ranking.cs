@@ -15,7 +15,9 @@ public static partial class SceneTable
             E<RankingWeekly>("GameObjectRankingWeekly", c => c.WaitPanel = wait),
             E<RankingWeeklyLeague>("GameObjectRankingWeeklyLeague", c => c.WaitPanel = wait),
             E<RankingBtn>("GameObjectRankingBtn", c => c.waitPanel = wait),
-            E("RankingPrize", typeof(RankingPrize), typeof(RankingHelp), typeof(ShowGiftBoxRank), typeof(backFromStore), typeof(Score)),
+            // the prizes and the five lists name the same medals, panels and texts: one object each
+            E<RankingPrize>("RankingPrize", p => OneEach(p, Host.Find<global::Ranking>(), Host.Find<RankingDaily>(), Host.Find<RankingDailyLeague>(),
+                Host.Find<RankingWeekly>(), Host.Find<RankingWeeklyLeague>()), typeof(RankingHelp), typeof(ShowGiftBoxRank), typeof(backFromStore), typeof(Score)),
         };
     }
 }

@@ -1,4 +1,4 @@
 public static partial class SceneTable
 {
-    static Entry[] Splash() => new[] { Onone(), E("Splash", typeof(global::Splash), typeof(DialogText)) };
+    static Entry[] Splash() => new[] { Onone(), E("Splash", typeof(global::Splash)) };
 }
