@@ -1,23 +1,20 @@
-using UnityEngine;
-
 public static partial class SceneTable
 {
-    static Entry[] Ranking()
-    {
-        // one wait panel: each tab button shows it, the chosen list hides it when loaded
-        var wait = new GameObject("WaitPanel");
-        wait.SetActive(false);
-        return new[] {
-            Onone(),
-            E<global::Ranking>("GameObject", c => c.WaitPanel = wait),
-            E<RankingDaily>("GameObjectRankingDaily", c => c.WaitPanel = wait),
-            E<RankingDailyLeague>("GameObjectRankingDailyLeague", c => c.WaitPanel = wait),
-            E<RankingWeekly>("GameObjectRankingWeekly", c => c.WaitPanel = wait),
-            E<RankingWeeklyLeague>("GameObjectRankingWeeklyLeague", c => c.WaitPanel = wait),
-            E<RankingBtn>("GameObjectRankingBtn", c => c.waitPanel = wait),
-            // the prizes and the five lists name the same medals, panels and texts: one object each
-            E<RankingPrize>("RankingPrize", p => OneEach(p, Host.Find<global::Ranking>(), Host.Find<RankingDaily>(), Host.Find<RankingDailyLeague>(),
-                Host.Find<RankingWeekly>(), Host.Find<RankingWeeklyLeague>()), typeof(RankingHelp), typeof(ShowGiftBoxRank), typeof(backFromStore), typeof(Score)),
-        };
-    }
+    static Entry[] Ranking() => new[] {
+        Onone(),
+        E("GameObject", typeof(global::Ranking)),
+        E("GameObjectRankingDaily", typeof(RankingDaily)),
+        E("GameObjectRankingDailyLeague", typeof(RankingDailyLeague)),
+        E("GameObjectRankingWeekly", typeof(RankingWeekly)),
+        E("GameObjectRankingWeeklyLeague", typeof(RankingWeeklyLeague)),
+        E("GameObjectRankingBtn", typeof(RankingBtn)),
+        // the prizes and the five lists name the same medals, panels and texts: one object each;
+        // one wait panel among them, which each tab button shows and the chosen list hides when loaded
+        E<RankingPrize>("RankingPrize", p =>
+        {
+            var total = Host.Find<global::Ranking>();
+            OneEach(p, total, Host.Find<RankingDaily>(), Host.Find<RankingDailyLeague>(), Host.Find<RankingWeekly>(), Host.Find<RankingWeeklyLeague>());
+            Host.Find<RankingBtn>().waitPanel = total.WaitPanel;
+        }, typeof(RankingHelp), typeof(ShowGiftBoxRank), typeof(backFromStore), typeof(Score)),
+    };
 }
