@@ -79,9 +79,9 @@ public class BackToLvl : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// GetKey is true on every frame the key is held, so this block can run on several frames
-		// in a row.
-		if (Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true only on the frame the key is pressed, so one press runs this block
+		// once.
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			// The store opened from the win panel closes first and hides the extra buttons it
 			// showed.
@@ -154,6 +154,7 @@ public class BackToLvl : MonoBehaviour {
 		else if(Grid.CategoryNum==4)
 			{
 				SurePanelExit.gameObject.SetActive(true);
+				return;
 			}
 
         // Resets the puzzle state so the next puzzle starts empty: scroll at the top, tiles
@@ -234,6 +235,11 @@ public class BackToLvl : MonoBehaviour {
 	/// </summary>
 	public void BackToMyLVL()
 	{
+		if (Grid.CategoryNum == 4)
+		{
+			SurePanelExit.gameObject.SetActive(true);
+			return;
+		}
 		scroll.value =1;
 		WordGame.nums=0;
 		for (int i = 0; i < tiles.Count; i++)
@@ -280,10 +286,6 @@ public class BackToLvl : MonoBehaviour {
 		{
 			go("LvlMazhabi");
 		}
-		 else if(Grid.CategoryNum==4)
-			{
-			SurePanelExit.gameObject.SetActive(true);
-			}
 		        }
 
 /// <summary>
@@ -330,6 +332,9 @@ public void BackToCategory()
 		}
 public void exit()
 {
+	// The category-4 confirmation skipped the reset, so the answers and win flag are cleared here.
+	WordData.dictionary.Clear ();
+	Grid.firstWin=true;
 	go("Main");
 }
 
