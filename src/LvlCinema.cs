@@ -71,7 +71,7 @@ public class LvlCinema : MonoBehaviour
     {
         
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
-        Music1 = GameObject.FindGameObjectWithTag("music2");
+        Music1 = GameObject.FindGameObjectWithTag("music1");
         Music2 = GameObject.FindGameObjectWithTag("music2");
         Music3 = GameObject.FindGameObjectWithTag("music3");
         Musiccore = GameObject.FindGameObjectWithTag("musiccore");
@@ -1177,7 +1177,15 @@ public class LvlCinema : MonoBehaviour
                 btn.transform.SetParent(lvlpanel15, false);
             }
         }
-        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 > 20)
+        if (Grid.wordSources.Count - 1 < 19)
+        {
+            MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level1Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 >= 19)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level2Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1185,7 +1193,7 @@ public class LvlCinema : MonoBehaviour
             level2Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level2Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 > 40)
+        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 >= 39)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level3Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1193,7 +1201,7 @@ public class LvlCinema : MonoBehaviour
             level3Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level3Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 > 60)
+        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 >= 59)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level4Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1201,7 +1209,7 @@ public class LvlCinema : MonoBehaviour
             level4Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level4Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 > 80)
+        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 >= 79)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level5Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1209,7 +1217,7 @@ public class LvlCinema : MonoBehaviour
             level5Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level5Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 > 100)
+        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 >= 99)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1217,7 +1225,7 @@ public class LvlCinema : MonoBehaviour
             level6Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level6Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 > 120)
+        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 >= 119)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1225,7 +1233,7 @@ public class LvlCinema : MonoBehaviour
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level7Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 > 140)
+        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 >= 139)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1233,7 +1241,7 @@ public class LvlCinema : MonoBehaviour
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level8Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1241,13 +1249,53 @@ public class LvlCinema : MonoBehaviour
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level9Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
 
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level10Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 219 && Grid.wordSources.Count - 1 >= 199)
+        {
+            MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level11Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 239 && Grid.wordSources.Count - 1 >= 219)
+        {
+            MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level12Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 259 && Grid.wordSources.Count - 1 >= 239)
+        {
+            MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level13Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 279 && Grid.wordSources.Count - 1 >= 259)
+        {
+            MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level14Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 299 && Grid.wordSources.Count - 1 >= 279)
+        {
+            MonoBehaviour.print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level15Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
     }
     public void next()
@@ -1479,6 +1527,7 @@ public class LvlCinema : MonoBehaviour
             Counter.text = "1/15";
             panel2.gameObject.SetActive(false);
             panel1.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(false);
             countVarzeshi -- ;
         }
         else if (countVarzeshi == 3)
@@ -1838,6 +1887,7 @@ public class LvlCinema : MonoBehaviour
                             Counter.text = "1/15";
                             panel2.gameObject.SetActive(false);
                             panel1.gameObject.SetActive(true);
+                            comingSoonPanel.gameObject.SetActive(false);
                             countVarzeshi -- ;
                         }
                         else if (countVarzeshi == 3)
