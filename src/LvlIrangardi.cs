@@ -162,7 +162,7 @@ public class LvlIrangardi : MonoBehaviour
         // Stops the screen from dimming while this scene is open.
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-        Music1       = GameObject.FindGameObjectWithTag("music2");
+        Music1       = GameObject.FindGameObjectWithTag("music1");
         Music2       = GameObject.FindGameObjectWithTag("music2");
         Music3       = GameObject.FindGameObjectWithTag("music3");
         Musiccore    = GameObject.FindGameObjectWithTag("musiccore");
@@ -1438,9 +1438,16 @@ public class LvlIrangardi : MonoBehaviour
 
         // When the word count ends partway through a page, this locks the first button past the
         // last loaded level. For example, with 25 sources, 25 % 20 = 5 picks level2Buttons[5],
-        // which is level 26. The open bounds skip counts whose remainder is 0, 19 or 20. Only
-        // pages 2 to 10 get this check.
-        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 > 20)
+        // which is level 26. The bounds cover every count from 0 to 299. Pages 1 to 15 get this
+        // check.
+        if (Grid.wordSources.Count - 1 < 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level1Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 >= 19)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level2Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
@@ -1449,61 +1456,96 @@ public class LvlIrangardi : MonoBehaviour
             level2Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level2Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 > 40)
+        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 >= 39)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level3Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level3Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level3Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 > 60)
+        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 >= 59)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level4Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level4Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level4Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 > 80)
+        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 >= 79)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level5Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level5Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level5Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 > 100)
+        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 >= 99)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level6Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level6Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 > 120)
+        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 >= 119)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level7Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 > 140)
+        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 >= 139)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level8Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level9Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level10Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 219 && Grid.wordSources.Count - 1 >= 199)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level11Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 239 && Grid.wordSources.Count - 1 >= 219)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level12Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 259 && Grid.wordSources.Count - 1 >= 239)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level13Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 279 && Grid.wordSources.Count - 1 >= 259)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level14Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 299 && Grid.wordSources.Count - 1 >= 279)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level15Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
     }
 
@@ -1974,7 +2016,8 @@ public class LvlIrangardi : MonoBehaviour
     }
 
     /// <summary>
-    /// Fetches the encoded level list and overwrites the local word file with the response text.
+    /// Fetches the encoded level list and, unless the request fails or returns nothing, overwrites
+    /// the local word file with the response text.
     /// The new data is used only once LoadWordData2 runs again, which happens in Awake the next
     /// time this screen loads.
     /// </summary>
@@ -1991,7 +2034,10 @@ public class LvlIrangardi : MonoBehaviour
             yield return null;
         }
         string path = "IranGardi.txt";
-        System.IO.File.WriteAllText(System.IO.Path.Combine(Application.persistentDataPath, "IranGardi.txt"), www.text);
+        if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text))
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Application.persistentDataPath, "IranGardi.txt"), www.text);
+        }
     }
     /// <summary>
     /// Plays both loading animations and waits half a second before switching scenes.

@@ -20,7 +20,7 @@ public static partial class SceneTable
     static Entry[] Lvl<T>(params Type[] more) where T : MonoBehaviour => new[] {
         Onone(),
         E<T>(typeof(T).Name, Pages, more.Concat(new[] { typeof(GoToSecne), typeof(EnterSecne) }).ToArray()),
-        Music("music2"), Music("music3"), Music("musiccore"),
+        Music("music1"), Music("music2"), Music("music3"), Music("musiccore"),
     };
 
     // The 15 pages, each holding its lvlpanel, and the puzzleButton prefab: a Button with an Image and a child Text.
