@@ -162,7 +162,7 @@ public class LvlMazhabi : MonoBehaviour
         // A saved page of 0 is shown as page 1 for navigation. The page blocks below test the
         // saved field itself, so with 0 none of them runs.
         if (countVarzeshi == 0) countVarzeshi = 1;
-        Music1 = GameObject.FindGameObjectWithTag("music2");
+        Music1 = GameObject.FindGameObjectWithTag("music1");
         Music2 = GameObject.FindGameObjectWithTag("music2");
         Music3 = GameObject.FindGameObjectWithTag("music3");
 
@@ -1248,10 +1248,45 @@ public class LvlMazhabi : MonoBehaviour
             }
         }
 
-        // Counts 102 to 119 only. Index count % 20 is the button just past the last loaded level
-        // on page 6. With 105 sources, levels 1 to 105 exist and index 5 (level 106) is blanked
-        // and made unclickable.
-        if (Grid.wordSources.Count-1 < 119 && Grid.wordSources.Count-1 > 100)
+        // Index count % 20 is the button just past the last loaded level on its page. With 105
+        // sources, levels 1 to 105 exist and index 5 (level 106) on page 6 is blanked and made
+        // unclickable. Counts 0 to 299 are covered, on pages 1 to 15.
+        if (Grid.wordSources.Count-1 < 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level1Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level1Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 39 && Grid.wordSources.Count-1 >= 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level2Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level2Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level2Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 59 && Grid.wordSources.Count-1 >= 39)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level3Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level3Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level3Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 79 && Grid.wordSources.Count-1 >= 59)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level4Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level4Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level4Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 99 && Grid.wordSources.Count-1 >= 79)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level5Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level5Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level5Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 119 && Grid.wordSources.Count-1 >= 99)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
@@ -1259,36 +1294,71 @@ public class LvlMazhabi : MonoBehaviour
             level6Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
         }
         // The same rule for page 7. With 125 sources, index 5 (level 126) is blanked.
-        if (Grid.wordSources.Count-1 < 139 && Grid.wordSources.Count-1 > 120)
+        if (Grid.wordSources.Count-1 < 139 && Grid.wordSources.Count-1 >= 119)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
             level7Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level7Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
         }
-        // The same rule for page 8, for counts 142 to 159.
-        if (Grid.wordSources.Count-1 < 159 && Grid.wordSources.Count-1 > 140)
+        // The same rule for page 8, for counts 140 to 159.
+        if (Grid.wordSources.Count-1 < 159 && Grid.wordSources.Count-1 >= 139)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
             level8Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level8Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
         }
-        // The same rule for page 9, for counts 162 to 179.
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        // The same rule for page 9, for counts 160 to 179.
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
             level9Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level9Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
         }
-        // The same rule for page 10, for counts 182 to 199.
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        // The same rule for page 10, for counts 180 to 199.
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
             level10Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level10Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 219 && Grid.wordSources.Count-1 >= 199)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level11Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level11Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 239 && Grid.wordSources.Count-1 >= 219)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level12Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level12Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 259 && Grid.wordSources.Count-1 >= 239)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level13Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level13Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 279 && Grid.wordSources.Count-1 >= 259)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level14Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level14Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count-1 < 299 && Grid.wordSources.Count-1 >= 279)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[(Grid.wordSources.Count) % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level15Buttons[(Grid.wordSources.Count) % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level15Buttons[(Grid.wordSources.Count) % 20].image.sprite = newsprite;
         }
     }
 
@@ -1303,6 +1373,7 @@ public class LvlMazhabi : MonoBehaviour
             Counter.text = "2/15";
             panel1.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
             countVarzeshi++;
         }
         else if (countVarzeshi == 2)
@@ -1478,6 +1549,7 @@ public class LvlMazhabi : MonoBehaviour
             Counter.text = "1/15";
             panel2.gameObject.SetActive(false);
             panel1.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(false);
             countVarzeshi--;
         }
 
@@ -1702,6 +1774,7 @@ public class LvlMazhabi : MonoBehaviour
                         Counter.text = "1/15";
                         panel2.gameObject.SetActive(false);
                         panel1.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(false);
                         countVarzeshi--;
                     }
 
@@ -1874,6 +1947,7 @@ public class LvlMazhabi : MonoBehaviour
                         Counter.text = "2/15";
                         panel1.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi++;
                     }
 
