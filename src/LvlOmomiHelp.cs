@@ -25,8 +25,7 @@ public class LvlOmomiHelp : MonoBehaviour
     public Animator loadingDown;
     void Awake()
     {
-        // Music1 and Music2 both look up the "music2" tag, so both names point at the same object.
-        Music1 = GameObject.FindGameObjectWithTag("music2");
+        Music1 = GameObject.FindGameObjectWithTag("music1");
         Music2 = GameObject.FindGameObjectWithTag("music2");
         Music3 = GameObject.FindGameObjectWithTag("music3");
         Musiccore = GameObject.FindGameObjectWithTag("musiccore");
@@ -165,7 +164,7 @@ public class LvlOmomiHelp : MonoBehaviour
                 Grid.helpWordsTemp.Add(list2);
                 Grid.wordSources.Add(unHash(files[i].Trim()));
                 i++;
-                if (unHash(files[i].Trim()) == "ht")
+                if (i < files.Length && unHash(files[i].Trim()) == "ht")
                 {
                     i++;
                     do
