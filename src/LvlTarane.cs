@@ -123,7 +123,7 @@ public class LvlTarane : MonoBehaviour {
 	List<Button> level15Buttons = new List<Button>();
     void Awake() {
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
-        Music1 = GameObject.FindGameObjectWithTag("music2");
+        Music1 = GameObject.FindGameObjectWithTag("music1");
         Music2 = GameObject.FindGameObjectWithTag("music2");
         Music3 = GameObject.FindGameObjectWithTag("music3");
         Musiccore = GameObject.FindGameObjectWithTag("musiccore");
@@ -1205,40 +1205,110 @@ public class LvlTarane : MonoBehaviour {
                 v.transform.SetParent(lvlpanel15, false);
             }
         }
-        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 > 100)
+        if (Grid.wordSources.Count - 1 < 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level1Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 >= 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level2Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level2Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level2Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 >= 39)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level3Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level3Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level3Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 >= 59)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level4Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level4Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level4Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 >= 79)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level5Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level5Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level5Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 >= 99)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level6Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level6Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 > 120)
+        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 >= 119)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level7Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 > 140)
+        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 >= 139)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level8Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level9Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level10Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 219 && Grid.wordSources.Count - 1 >= 199)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level11Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 239 && Grid.wordSources.Count - 1 >= 219)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level12Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 259 && Grid.wordSources.Count - 1 >= 239)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level13Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 279 && Grid.wordSources.Count - 1 >= 259)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level14Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 299 && Grid.wordSources.Count - 1 >= 279)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level15Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
     }
     public void next()
@@ -1248,6 +1318,7 @@ public class LvlTarane : MonoBehaviour {
             Counter.text = "2/15";
             panel1.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
             countVarzeshi++;
         }
         else if (countVarzeshi == 2)
@@ -1255,6 +1326,7 @@ public class LvlTarane : MonoBehaviour {
             Counter.text = "3/15";
             panel2.gameObject.SetActive(false);
             panel3.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 40);
             countVarzeshi++;
         }
         else if (countVarzeshi == 3)
@@ -1447,6 +1519,7 @@ public class LvlTarane : MonoBehaviour {
             Counter.text = "1/15";
             panel2.gameObject.SetActive(false);
             panel1.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(false);
             countVarzeshi--;
         }
         else if (countVarzeshi == 3)
@@ -1454,6 +1527,7 @@ public class LvlTarane : MonoBehaviour {
             Counter.text = "2/15";
             panel3.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
             countVarzeshi--;
         }
         else if (countVarzeshi == 4)
@@ -1651,7 +1725,8 @@ public class LvlTarane : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        File.WriteAllText(Path.Combine(Application.persistentDataPath, "Tarane.txt"), www.text);
+        if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text))
+            File.WriteAllText(Path.Combine(Application.persistentDataPath, "Tarane.txt"), www.text);
     }
     IEnumerator startCategory(string lName)
     {
@@ -1699,6 +1774,7 @@ public class LvlTarane : MonoBehaviour {
                         Counter.text = "1/15";
                         panel2.gameObject.SetActive(false);
                         panel1.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(false);
                         countVarzeshi--;
                     }
                     else if (countVarzeshi == 3)
@@ -1706,6 +1782,7 @@ public class LvlTarane : MonoBehaviour {
                         Counter.text = "2/15";
                         panel3.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi--;
                     }
                     else if (countVarzeshi == 4)
@@ -1898,6 +1975,7 @@ public class LvlTarane : MonoBehaviour {
                         Counter.text = "2/15";
                         panel1.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi++;
                     }
                     else if (countVarzeshi == 2)
@@ -1905,6 +1983,7 @@ public class LvlTarane : MonoBehaviour {
                         Counter.text = "3/15";
                         panel2.gameObject.SetActive(false);
                         panel3.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 40);
                         countVarzeshi++;
                     }
                     else if (countVarzeshi == 3)
