@@ -115,7 +115,7 @@ public class LvlUniversity : MonoBehaviour
 	{
 		// Keeps the device screen from dimming while the level list is open.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
-		Music1=GameObject.FindGameObjectWithTag("music2");
+		Music1=GameObject.FindGameObjectWithTag("music1");
 		Music2=GameObject.FindGameObjectWithTag("music2");
 		Music3=GameObject.FindGameObjectWithTag("music3");
 		Musiccore=GameObject.FindGameObjectWithTag("musiccore");
@@ -1319,76 +1319,118 @@ public class LvlUniversity : MonoBehaviour
 		}
 
 
-		// When the level count ends partway into page 2, count % 20 is the index of the first
+		// When the level count ends partway into a page, count % 20 is the index of the first
 		// button with no word data. For example, 25 sources give index 5, which is level 26. That
 		// button loses its label, its listeners and its unlocked sprite, so it cannot start a
 		// level.
-		if(Grid.wordSources.Count-1<39 && Grid.wordSources.Count-1>20)
+		if(Grid.wordSources.Count-1<19)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
-			// The index is always 1 to 18 here because count is 22 to 39. It stays inside the
+			level1Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
+			level1Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
+			level1Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
+		}
+		if(Grid.wordSources.Count-1<39 && Grid.wordSources.Count-1>=19)
+		{
+			print("WordSource.count= "+Grid.wordSources.Count);
+			// The index is always 0 to 19 here because count is 20 to 39. It stays inside the
 			// 20-button list.
 			level2Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level2Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level2Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		// The same rule for page 3 holds for counts 42 to 59. Each later block shifts the range by
+		// The same rule for page 3 holds for counts 40 to 59. Each later block shifts the range by
 		// 20 for the next page.
-		if(Grid.wordSources.Count-1<59 && Grid.wordSources.Count-1>40)
+		if(Grid.wordSources.Count-1<59 && Grid.wordSources.Count-1>=39)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level3Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level3Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level3Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<79 && Grid.wordSources.Count-1>60)
+		if(Grid.wordSources.Count-1<79 && Grid.wordSources.Count-1>=59)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level4Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level4Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level4Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<99 && Grid.wordSources.Count-1>80)
+		if(Grid.wordSources.Count-1<99 && Grid.wordSources.Count-1>=79)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level5Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level5Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level5Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<119 && Grid.wordSources.Count-1>100)
+		if(Grid.wordSources.Count-1<119 && Grid.wordSources.Count-1>=99)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level6Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level6Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level6Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<139 && Grid.wordSources.Count-1>120)
+		if(Grid.wordSources.Count-1<139 && Grid.wordSources.Count-1>=119)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level7Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level7Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level7Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<159 && Grid.wordSources.Count-1>140)
+		if(Grid.wordSources.Count-1<159 && Grid.wordSources.Count-1>=139)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level8Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level8Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level8Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<179 && Grid.wordSources.Count-1>160)
+		if(Grid.wordSources.Count-1<179 && Grid.wordSources.Count-1>=159)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level9Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level9Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level9Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
-		if(Grid.wordSources.Count-1<199 && Grid.wordSources.Count-1>180)
+		if(Grid.wordSources.Count-1<199 && Grid.wordSources.Count-1>=179)
 		{
 			print("WordSource.count= "+Grid.wordSources.Count);
 			level10Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
 			level10Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
 			level10Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
+		}
+		if(Grid.wordSources.Count-1<219 && Grid.wordSources.Count-1>=199)
+		{
+			print("WordSource.count= "+Grid.wordSources.Count);
+			level11Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
+			level11Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
+			level11Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
+		}
+		if(Grid.wordSources.Count-1<239 && Grid.wordSources.Count-1>=219)
+		{
+			print("WordSource.count= "+Grid.wordSources.Count);
+			level12Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
+			level12Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
+			level12Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
+		}
+		if(Grid.wordSources.Count-1<259 && Grid.wordSources.Count-1>=239)
+		{
+			print("WordSource.count= "+Grid.wordSources.Count);
+			level13Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
+			level13Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
+			level13Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
+		}
+		if(Grid.wordSources.Count-1<279 && Grid.wordSources.Count-1>=259)
+		{
+			print("WordSource.count= "+Grid.wordSources.Count);
+			level14Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
+			level14Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
+			level14Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
+		}
+		if(Grid.wordSources.Count-1<299 && Grid.wordSources.Count-1>=279)
+		{
+			print("WordSource.count= "+Grid.wordSources.Count);
+			level15Buttons[Grid.wordSources.Count%20].GetComponentInChildren<Text>().text=string.Empty;
+			level15Buttons[Grid.wordSources.Count%20].GetComponent<Button>().onClick.RemoveAllListeners();
+			level15Buttons[Grid.wordSources.Count%20].image.sprite=newsprite;
 		}
 	}
 
@@ -1824,7 +1866,7 @@ public class LvlUniversity : MonoBehaviour
 		saveClass.gamesaver5.SaveGameData();
 	}
 	/// <summary>
-	/// Fetches the level file again and overwrites the local copy.
+	/// Fetches the level file again and, when the request succeeds, overwrites the local copy.
 	/// </summary>
 	public void reLoadBtn()
 	{
@@ -1840,8 +1882,12 @@ public class LvlUniversity : MonoBehaviour
 			print("wwwww"+www.progress);
 			yield return null;
 		}
-		// Whatever text the request returns is written over the local file, including error pages.
+		// If the request reports an error or returns nothing, the local file is kept as it is.
 		// The lists in memory are not re-parsed here, so the new file is read on the next Awake.
+		if(!string.IsNullOrEmpty(www.error) || string.IsNullOrEmpty(www.text))
+		{
+			yield break;
+		}
 		File.WriteAllText(System.IO.Path.Combine(Application.persistentDataPath, "University.txt"),www.text);
 	}
 
