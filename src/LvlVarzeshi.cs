@@ -69,7 +69,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 	void Awake()
 	{	Screen.sleepTimeout = SleepTimeout.NeverSleep;
-		Music1 = GameObject.FindGameObjectWithTag ("music2");
+		Music1 = GameObject.FindGameObjectWithTag ("music1");
 		Music2 = GameObject.FindGameObjectWithTag ("music2");
 		Music3 = GameObject.FindGameObjectWithTag ("music3");
 		Musiccore = GameObject.FindGameObjectWithTag ("musiccore");
@@ -1116,8 +1116,32 @@ public class LvlVarzeshi : MonoBehaviour {
 			}
 		}
 		// deactive level agar dar daste nists 
+		//0-20 
+		if (Grid.wordSources.Count -1 < 19) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level1Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level1Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level1Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
+		//20-40 
+		if (Grid.wordSources.Count -1 < 39 && Grid.wordSources.Count -1 >= 19) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level2Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level2Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level2Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
+		//40-60 
+		if (Grid.wordSources.Count -1 < 59 && Grid.wordSources.Count -1 >= 39) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level3Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level3Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level3Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
 		//60-80
-		if (Grid.wordSources.Count -1 < 79 && Grid.wordSources.Count -1 > 60) {
+		if (Grid.wordSources.Count -1 < 79 && Grid.wordSources.Count -1 >= 59) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level4Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level4Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
@@ -1125,7 +1149,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 		}
 		//80-100 
-		if (Grid.wordSources.Count -1 < 99 && Grid.wordSources.Count -1 > 80) {
+		if (Grid.wordSources.Count -1 < 99 && Grid.wordSources.Count -1 >= 79) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level5Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level5Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
@@ -1133,7 +1157,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 		}
 		//100-120 
-		if (Grid.wordSources.Count -1 < 119 && Grid.wordSources.Count -1 > 100) {
+		if (Grid.wordSources.Count -1 < 119 && Grid.wordSources.Count -1 >= 99) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level6Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level6Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
@@ -1141,7 +1165,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 		}
 		//120-140 
-		if (Grid.wordSources.Count -1 < 139 && Grid.wordSources.Count -1 > 120) {
+		if (Grid.wordSources.Count -1 < 139 && Grid.wordSources.Count -1 >= 119) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level7Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level7Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
@@ -1149,7 +1173,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 		}
 		//140-160 
-		if (Grid.wordSources.Count -1 < 159 && Grid.wordSources.Count -1 > 140) {
+		if (Grid.wordSources.Count -1 < 159 && Grid.wordSources.Count -1 >= 139) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level8Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level8Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
@@ -1157,7 +1181,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 		}
 		//160-180 
-		if (Grid.wordSources.Count -1 < 179 && Grid.wordSources.Count -1 > 160) {
+		if (Grid.wordSources.Count -1 < 179 && Grid.wordSources.Count -1 >= 159) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level9Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level9Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
@@ -1165,30 +1189,71 @@ public class LvlVarzeshi : MonoBehaviour {
 
 		}
 		//180- 200 
-		if (Grid.wordSources.Count -1 < 199 && Grid.wordSources.Count -1 > 180) {
+		if (Grid.wordSources.Count -1 < 199 && Grid.wordSources.Count -1 >= 179) {
 			print ("WordSource.count= " + Grid.wordSources.Count);
 			level10Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
 			level10Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
 			level10Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
 
 		}
+		//200-220 
+		if (Grid.wordSources.Count -1 < 219 && Grid.wordSources.Count -1 >= 199) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level11Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level11Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level11Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
+		//220-240 
+		if (Grid.wordSources.Count -1 < 239 && Grid.wordSources.Count -1 >= 219) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level12Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level12Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level12Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
+		//240-260 
+		if (Grid.wordSources.Count -1 < 259 && Grid.wordSources.Count -1 >= 239) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level13Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level13Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level13Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
+		//260-280 
+		if (Grid.wordSources.Count -1 < 279 && Grid.wordSources.Count -1 >= 259) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level14Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level14Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level14Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
+		//280-300 
+		if (Grid.wordSources.Count -1 < 299 && Grid.wordSources.Count -1 >= 279) {
+			print ("WordSource.count= " + Grid.wordSources.Count);
+			level15Buttons [Grid.wordSources.Count % 20].GetComponentInChildren<Text> ().text = string.Empty;
+			level15Buttons [Grid.wordSources.Count % 20].GetComponent<Button> ().onClick.RemoveAllListeners ();
+			level15Buttons [Grid.wordSources.Count % 20].image.sprite = newsprite ;
+
+		}
 	}
 
 	/// <summary>
 	/// Advances one page, up to page 15; on page 15 nothing changes except re-saving the page.
-	/// Pages 1 and 2 do not update comingSoonPanel here.
 	/// </summary>
 	public void next(){
 		if (countVarzeshi == 1) {
 			Counter.text = "2/15";
 			panel1.gameObject.SetActive(false);
 			panel2.gameObject.SetActive(true);
+			comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
 
 			countVarzeshi++;
 		} else if (countVarzeshi == 2) {
 			Counter.text = "3/15";
 			panel2.gameObject.SetActive(false);
 			panel3.gameObject.SetActive(true);
+			comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 40);
 
 			countVarzeshi++;
 		} else if (countVarzeshi == 3) {
@@ -1342,11 +1407,18 @@ public class LvlVarzeshi : MonoBehaviour {
 			Counter.text = "1/15";
 			panel2.gameObject.SetActive (false);
 			panel1.gameObject.SetActive (true);
+			comingSoonPanel.gameObject.SetActive(false);
 			countVarzeshi--;
 		} else if (countVarzeshi == 3) {
 			Counter.text = "2/15";
 			panel3.gameObject.SetActive (false);
 			panel2.gameObject.SetActive (true);
+			if (Grid.wordSources.Count <= 20){
+				comingSoonPanel.gameObject.SetActive(true);
+			}
+			if (Grid.wordSources.Count > 20){
+				comingSoonPanel.gameObject.SetActive(false);
+			}
 			countVarzeshi--;
 		} else if (countVarzeshi == 4) {
 			Counter.text = "3/15";
@@ -1496,8 +1568,8 @@ public class LvlVarzeshi : MonoBehaviour {
 		StartCoroutine(DownloadData ());
 	}
 	/// <summary>
-	/// Downloads the level file and overwrites Varzeshi.txt. The new data is not parsed here, so it
-	/// shows only after the scene loads again.
+	/// Downloads the level file and, unless the request fails or returns nothing, overwrites
+	/// Varzeshi.txt. The new data is not parsed here, so it shows only after the scene loads again.
 	/// </summary>
 	IEnumerator DownloadData()
 	{
@@ -1506,6 +1578,9 @@ public class LvlVarzeshi : MonoBehaviour {
 		{
 			print("wwwww" + www.progress);
 			yield return null;
+		}
+		if (!string.IsNullOrEmpty(www.error) || string.IsNullOrEmpty(www.text)) {
+			yield break;
 		}
 		string path = "Varzeshi.txt";
 		File.WriteAllText(Path.Combine(Application.persistentDataPath, path), www.text);
@@ -1571,11 +1646,13 @@ public class LvlVarzeshi : MonoBehaviour {
 						Counter.text = "1/15";
 						panel2.gameObject.SetActive (false);
 						panel1.gameObject.SetActive (true);
+						comingSoonPanel.gameObject.SetActive (false);
 						countVarzeshi--;
 					} else if (countVarzeshi == 3) {
 						Counter.text = "2/15";
 						panel3.gameObject.SetActive (false);
 						panel2.gameObject.SetActive (true);
+						comingSoonPanel.gameObject.SetActive (Grid.wordSources.Count <= 20);
 						countVarzeshi--;
 					} else if (countVarzeshi == 4) {
 						Counter.text = "3/15";
@@ -1726,11 +1803,13 @@ public class LvlVarzeshi : MonoBehaviour {
 						Counter.text = "2/15";
 						panel1.gameObject.SetActive (false);
 						panel2.gameObject.SetActive (true);
+						comingSoonPanel.gameObject.SetActive (Grid.wordSources.Count <= 20);
 						countVarzeshi++;
 					} else if (countVarzeshi == 2) {
 						Counter.text = "3/15";
 						panel2.gameObject.SetActive (false);
 						panel3.gameObject.SetActive (true);
+						comingSoonPanel.gameObject.SetActive (Grid.wordSources.Count <= 40);
 						countVarzeshi++;
 					} else if (countVarzeshi == 3) {
 						Counter.text = "4/15";
