@@ -115,10 +115,9 @@ public class LvlZarbolmasal : MonoBehaviour
             countVarzeshi = 1;
         }
 
-        // Music1 and Music2 both look up the "music2" tag, so they refer to the same object when
-        // one exists. FindGameObjectWithTag returns null when no object has the tag, and the Stop
-        // calls in the click handlers then throw.
-        Music1 = GameObject.FindGameObjectWithTag("music2");
+        // FindGameObjectWithTag returns null when no object has the tag, and the Stop calls in the
+        // click handlers then throw.
+        Music1 = GameObject.FindGameObjectWithTag("music1");
         Music2 = GameObject.FindGameObjectWithTag("music2");
         Music3 = GameObject.FindGameObjectWithTag("music3");
         Musiccore = GameObject.FindGameObjectWithTag("musiccore");
@@ -672,9 +671,12 @@ public class LvlZarbolmasal : MonoBehaviour
         WWW www = new WWW("http://203.0.113.10/game/levels/zarbolmasal.txt");
         yield return www;
         print("www=" + www);
-        // The downloaded text replaces the local file whatever the response was. The current lists
+        // A successful, non-empty download replaces the local file. The current lists
         // are not reparsed, so the new data shows only on the next load of this screen.
-        File.WriteAllText(Path.Combine(Application.persistentDataPath, "Zarbolmasal.txt"), www.text);
+        if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text))
+        {
+            File.WriteAllText(Path.Combine(Application.persistentDataPath, "Zarbolmasal.txt"), www.text);
+        }
     }
 
     IEnumerator LoadWordData2()
@@ -1291,10 +1293,45 @@ public class LvlZarbolmasal : MonoBehaviour
             }
         }
         // This locks the first level on the page that has no puzzle data. For example, with 105
-        // entries the index is 105 % 20 = 5, and level6Buttons[5] is level 106. The range admits
-        // counts 102 to 119, so the index stays between 2 and 19 and never runs past the twenty
-        // buttons on the page.
-        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 > 100)
+        // entries the index is 105 % 20 = 5, and level6Buttons[5] is level 106. Each page's range
+        // admits counts 20 * (page - 1) to 20 * page - 1, so the index stays between 0 and 19 and
+        // never runs past the twenty buttons on the page.
+        if (Grid.wordSources.Count - 1 < 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level1Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 >= 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level2Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level2Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level2Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 >= 39)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level3Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level3Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level3Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 >= 59)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level4Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level4Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level4Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 >= 79)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level5Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level5Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level5Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 >= 99)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
@@ -1302,36 +1339,71 @@ public class LvlZarbolmasal : MonoBehaviour
             level6Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
         // The same rule applies to page 7. With 125 entries, index 5 is level 126.
-        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 > 120)
+        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 >= 119)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level7Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        // The same rule applies to page 8, for counts 142 to 159.
-        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 > 140)
+        // The same rule applies to page 8, for counts 140 to 159.
+        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 >= 139)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level8Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        // The same rule applies to page 9, for counts 162 to 179.
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        // The same rule applies to page 9, for counts 160 to 179.
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level9Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        // The same rule applies to page 10, for counts 182 to 199.
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        // The same rule applies to page 10, for counts 180 to 199.
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level10Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 219 && Grid.wordSources.Count - 1 >= 199)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level11Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 239 && Grid.wordSources.Count - 1 >= 219)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level12Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 259 && Grid.wordSources.Count - 1 >= 239)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level13Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 279 && Grid.wordSources.Count - 1 >= 259)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level14Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 299 && Grid.wordSources.Count - 1 >= 279)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty ;
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level15Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
     }
 
@@ -1346,15 +1418,22 @@ public class LvlZarbolmasal : MonoBehaviour
             Counter.text = "2/15";
             panel1.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
             countVarzeshi++;
         }
         else if (countVarzeshi == 2)
         {
-            // Pages 2 and 3 never touch the coming-soon panel when entered from here, so it keeps
-            // its previous state.
             Counter.text = "3/15";
             panel2.gameObject.SetActive(false);
             panel3.gameObject.SetActive(true);
+            if (Grid.wordSources.Count <= 40)
+            {
+                comingSoonPanel.gameObject.SetActive(true);
+            }
+            if (Grid.wordSources.Count > 40)
+            {
+                comingSoonPanel.gameObject.SetActive(false);
+            }
             countVarzeshi++;
         }
         else if (countVarzeshi == 3)
@@ -1549,10 +1628,11 @@ public class LvlZarbolmasal : MonoBehaviour
     {
         if (countVarzeshi == 2)
         {
-            // Returning to page 1 leaves the coming-soon panel as it was on page 2.
+            // Returning to page 1 hides the coming-soon panel.
             Counter.text = "1/15";
             panel2.gameObject.SetActive(false);
             panel1.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(false);
             countVarzeshi--;
         }
         else if (countVarzeshi == 3)
@@ -1560,6 +1640,14 @@ public class LvlZarbolmasal : MonoBehaviour
             Counter.text = "2/15";
             panel3.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            if (Grid.wordSources.Count <= 20)
+            {
+                comingSoonPanel.gameObject.SetActive(true);
+            }
+            if (Grid.wordSources.Count > 20)
+            {
+                comingSoonPanel.gameObject.SetActive(false);
+            }
             countVarzeshi--;
         }
         else if (countVarzeshi == 4)
@@ -1807,6 +1895,7 @@ public class LvlZarbolmasal : MonoBehaviour
                         Counter.text = "1/15";
                         panel2.gameObject.SetActive(false);
                         panel1.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(false);
                         countVarzeshi--;
                     }
                     else if (countVarzeshi == 3)
@@ -1814,6 +1903,7 @@ public class LvlZarbolmasal : MonoBehaviour
                         Counter.text = "2/15";
                         panel3.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi--;
                     }
                     else if (countVarzeshi == 4)
@@ -2009,6 +2099,7 @@ public class LvlZarbolmasal : MonoBehaviour
                         Counter.text = "2/15";
                         panel1.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi++;
                     }
                     else if (countVarzeshi == 2)
@@ -2016,6 +2107,7 @@ public class LvlZarbolmasal : MonoBehaviour
                         Counter.text = "3/15";
                         panel2.gameObject.SetActive(false);
                         panel3.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 40);
                         countVarzeshi++;
                     }
                     else if (countVarzeshi == 3)
