@@ -112,6 +112,7 @@ public class MazhabiHelp : MonoBehaviour
                 // panel, and step 3 has no case.
                 HelpPanel.gameObject.SetActive(false);
                 mainCamera.gameObject.SetActive(true);
+                stepCore.gameObject.SetActive(true);
                 countScore.gameObject.SetActive(true);
                 countBaloot.gameObject.SetActive(true);
                 btnAskFriend.gameObject.SetActive(true);
