@@ -60,7 +60,7 @@ public class OtherGame : MonoBehaviour
 	}
 	IEnumerator Dl ()
 	{
-		yield return new WaitForSeconds (2);
+		yield return StartCoroutine (Read ());
 		WWW www = new WWW (ImageUrl);
 		yield return www;
 		GameImage.sprite = Sprite.Create (www.texture, new Rect (0, 0, www.texture.width, www.texture.height), new Vector2 (0.5f, 0.5f), 100.0f);
@@ -72,7 +72,6 @@ public class OtherGame : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("isGoToGame",0) == 1) {
 			PlayerPrefs.SetInt("isGoToGame",0);
-			StartCoroutine (Read ());
 			StartCoroutine (Dl ());
 		}
 		WaitText.text=Fa.faConvert("لطفا منتظر بمانید...");     
