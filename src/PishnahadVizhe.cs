@@ -157,8 +157,8 @@ public class PishnahadVizhe : MonoBehaviour {
 		if (year1 < year2)
 			return -1;
 		else {
-			long tmp11 = (month1 * 24 * 60 * 60) + (day1 * 60 * 60) + (hour1 * 60) + minutes1;
-			long tmp22 = (month2 * 24 * 60 * 60) + (day2 * 60 * 60) + (hour2 * 60) + minutes2;
+			long tmp11 = (month1 * 30 * 24 * 60 * 60) + (day1 * 24 * 60 * 60) + (hour1 * 60 * 60) + (minutes1 * 60);
+			long tmp22 = (month2 * 30 * 24 * 60 * 60) + (day2 * 24 * 60 * 60) + (hour2 * 60 * 60) + (minutes2 * 60);
 			long delta = tmp22 - tmp11;
 			return delta;
 		}
