@@ -543,7 +543,7 @@ public class Ranking : MonoBehaviour {
         {
             if (_www.text.Equals("YES"))
             {
-                StartCoroutine(UpdateUser());//update karbare mojood
+                yield return StartCoroutine(UpdateUser());//update karbare mojood
                 yield return new WaitForSeconds(.2f);
 
                 StartCoroutine(LoadCoroutine2());
@@ -554,7 +554,7 @@ public class Ranking : MonoBehaviour {
             else
             {
                 //insert
-               StartCoroutine(insertUser());
+               yield return StartCoroutine(insertUser());
                 yield return new WaitForSeconds(.2f);
 
                 StartCoroutine(LoadCoroutine2());
@@ -564,6 +564,11 @@ public class Ranking : MonoBehaviour {
 
             }
 
+        }
+        else
+        {
+            WaitPanel.gameObject.SetActive(false);
+            NoInternet.gameObject.SetActive(true);
         }
        
     }
