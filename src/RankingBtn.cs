@@ -66,6 +66,8 @@ void Awake () {
 		MainRankChoiceLeague.gameObject.SetActive(false);
 		LeagueDaily.gameObject.SetActive(false);
 		LeagueWeekly.gameObject.SetActive(false);
+		RankingWeekly.gameObject.SetActive(false);
+		RankingTotal.gameObject.SetActive(false);
 		MainRankChoice.gameObject.SetActive(true);
 		RankingDaily.gameObject.SetActive(true);
 
