@@ -507,20 +507,23 @@ public class RankingDaily : MonoBehaviour {
 		print (_www.text);
 		if (null == _www.error) {
 			if (_www.text.Equals ("YES")) {
-				StartCoroutine (UpdateUser ());
+				yield return StartCoroutine (UpdateUser ());
 				yield return new WaitForSeconds (0.2f);
 				StartCoroutine (LoadCoroutine2 ());
 				yield return new WaitForSeconds (0.2f);
 				StartCoroutine (LoadCoroutine ());
 			} else {
-				StartCoroutine (insertUser ());
+				yield return StartCoroutine (insertUser ());
 				yield return new WaitForSeconds (0.2f);
 				StartCoroutine (LoadCoroutine2 ());
 				yield return new WaitForSeconds (0.2f);
 				StartCoroutine (LoadCoroutine ());
 			}
 			
-		}	
+		} else {
+			WaitPanel.gameObject.SetActive (false);
+			NoInternet.gameObject.SetActive (true);
+		}
 	}	
 
 	IEnumerator LoadCoroutine2()
