@@ -440,7 +440,7 @@ using System.Net.Sockets;
 			if (_www.error == null) {
 				
 				if (_www.text.Equals("YES")) {
-					StartCoroutine (UpdateUser ());
+					yield return StartCoroutine (UpdateUser ());
 					yield return new WaitForSeconds (0.2f);
 					StartCoroutine (LoadCoroutine2 ());
 					yield return new WaitForSeconds (0.2f);
@@ -448,13 +448,16 @@ using System.Net.Sockets;
 
 				} else {
 					
-					StartCoroutine (insertUser ());
+					yield return StartCoroutine (insertUser ());
 					yield return new WaitForSeconds (0.2f);
 					StartCoroutine (LoadCoroutine2 ());
 					yield return new WaitForSeconds (0.2f);
 					StartCoroutine (LoadCoroutine ());
 					 
 				}
+			} else {
+				WaitPanel.gameObject.SetActive(false);
+				NoInternet.gameObject.SetActive (true);
 			}
 		}
 		//get usser
