@@ -332,7 +332,7 @@ public class RankingWeekly : MonoBehaviour
         {
             if (www2.text.Equals("YES"))
             {
-                StartCoroutine(UpdateUser());
+                yield return StartCoroutine(UpdateUser());
                 yield return new WaitForSeconds(.2f);
                 StartCoroutine(LoadCoroutine2());
                 yield return new WaitForSeconds(.2f);
@@ -340,12 +340,17 @@ public class RankingWeekly : MonoBehaviour
             }
             else
             {
-                StartCoroutine(insertUser());
+                yield return StartCoroutine(insertUser());
                 yield return new WaitForSeconds(.2f);
                 StartCoroutine(LoadCoroutine2());
                 yield return new WaitForSeconds(.2f);
                 StartCoroutine(LoadCoroutine());
             }
+        }
+        else
+        {
+            WaitPanel.gameObject.SetActive(false);
+            NoInternet.gameObject.SetActive(true);
         }
 
     }
