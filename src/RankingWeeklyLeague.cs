@@ -440,7 +440,7 @@ public class RankingWeeklyLeague : MonoBehaviour
                 
                 if (_www.text.Equals("YES"))
                 {
-                    StartCoroutine(UpdateUser());
+                    yield return StartCoroutine(UpdateUser());
 
                     yield return new WaitForSeconds(0.2f);
 
@@ -452,7 +452,7 @@ public class RankingWeeklyLeague : MonoBehaviour
                 }
                 else
                 {
-                    StartCoroutine(insertUser());
+                    yield return StartCoroutine(insertUser());
 
                     yield return new WaitForSeconds(0.2f);
 
@@ -463,6 +463,11 @@ public class RankingWeeklyLeague : MonoBehaviour
                 }
 
             }
+        }
+        else
+        {
+            WaitPanel.gameObject.SetActive (false);
+            NoInternet.gameObject.SetActive (true);
         }
     }
 
