@@ -77,6 +77,8 @@ public class SceneLoader : MonoBehaviour {
 
 		}
 		string path = "Varzeshi.txt";
+		if (!string.IsNullOrEmpty(www.error))
+			yield break;
 		System.IO.File.WriteAllText(Application.streamingAssetsPath + "/" + path, www.text);
 	}
 
@@ -94,6 +96,8 @@ public class SceneLoader : MonoBehaviour {
 
 		}
 		string path = "IranGardi.txt";
+		if (!string.IsNullOrEmpty(www.error))
+			yield break;
 		System.IO.File.WriteAllText(Application.streamingAssetsPath + "/" + path, www.text);
 	}
 
@@ -110,6 +114,8 @@ public class SceneLoader : MonoBehaviour {
 
 		}
 		string path = "Omomi.txt";
+		if (!string.IsNullOrEmpty(www.error))
+			yield break;
 		System.IO.File.WriteAllText(Application.streamingAssetsPath + "/" + path, www.text);
 	}
 
@@ -127,6 +133,8 @@ public class SceneLoader : MonoBehaviour {
 
 		}
 		string path = "Tarane.txt";
+		if (!string.IsNullOrEmpty(www.error))
+			yield break;
 		System.IO.File.WriteAllText(Application.streamingAssetsPath + "/" + path, www.text);
 	}
 
@@ -144,6 +152,8 @@ public class SceneLoader : MonoBehaviour {
 
 		}
 		string path = "Zarbolmasal.txt";
+		if (!string.IsNullOrEmpty(www.error))
+			yield break;
 		System.IO.File.WriteAllText(Application.streamingAssetsPath + "/" + path, www.text);
 	}
 	IEnumerator DownloadData6()
@@ -159,6 +169,8 @@ public class SceneLoader : MonoBehaviour {
 
 		}
 		string path = "English.txt";
+		if (!string.IsNullOrEmpty(www.error))
+			yield break;
 		System.IO.File.WriteAllText(Application.streamingAssetsPath + "/" + path, www.text);
 	}
 
