@@ -20,7 +20,7 @@ public class Timer : MonoBehaviour
             myTimer = 60f;
             minutes -= 1;
         }
-        if (minutes == 0)
+        if (minutes < 0)
         {
             minutes = 59;
             hours -= 1;
