@@ -830,7 +830,7 @@ public class WordGame : MonoBehaviour
             int chornometerMinute = System.Convert.ToInt32(chornometerParts[0]);
             int chornometerSeond = System.Convert.ToInt32(chornometerParts[1]);
             timeRemain = (chornometerMinute * 60) + chornometerSeond;
-            timeRemain = timeRemain - 30;
+            timeRemain = Mathf.Max(0, timeRemain - 30);
             addScoreTimeRemain = timeRemain * 2;
         }
         else if (TimeOnline.isAdd30Sec == false)

@@ -40,6 +40,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public static int Abs(int i) => Math.Abs(i);
+        public static int Max(int a, int b) => Math.Max(a, b);
     }
 
     public static class Random
