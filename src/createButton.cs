@@ -147,7 +147,7 @@ public class createButton : MonoBehaviour
         countVarzeshi = saveClass.gamesaver.panelNumberOmomi;
         if (countVarzeshi == 0)
             countVarzeshi = 1;
-        Music1 = GameObject.FindGameObjectWithTag("music2");
+        Music1 = GameObject.FindGameObjectWithTag("music1");
         Music2 = GameObject.FindGameObjectWithTag("music2");
         Music3 = GameObject.FindGameObjectWithTag("music3");
         Musiccore = GameObject.FindGameObjectWithTag("musiccore");
@@ -608,7 +608,8 @@ public class createButton : MonoBehaviour
         yield return www;
         print("www=" + www);
         string path = "Omomi.txt";
-        File.WriteAllText(Application.persistentDataPath + "/" + path, www.text);
+        if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text))
+            File.WriteAllText(Application.persistentDataPath + "/" + path, www.text);
     }
 
     public void spliter(string st)
@@ -640,7 +641,7 @@ public class createButton : MonoBehaviour
                 Grid.helpWordsTemp.Add(helpWords);
                 Grid.wordSources.Add(unHash(lines[i].Trim()));
                 i++;
-                if (unHash(lines[i].Trim()) == "ht")
+                if (i < lines.Length && unHash(lines[i].Trim()) == "ht")
                 {
                     i++;
                     do
@@ -1290,40 +1291,110 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel15, false);
             }
         }
-        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 > 100)
+        if (Grid.wordSources.Count - 1 < 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 >= 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level2Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level2Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level2Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 >= 39)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level3Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level3Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level3Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 >= 59)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level4Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level4Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level4Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 >= 79)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level5Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level5Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level5Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 >= 99)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level6Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
             level6Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 > 120)
+        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 >= 119)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 > 140)
+        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 >= 139)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 219 && Grid.wordSources.Count - 1 >= 199)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 239 && Grid.wordSources.Count - 1 >= 219)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 259 && Grid.wordSources.Count - 1 >= 239)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 279 && Grid.wordSources.Count - 1 >= 259)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 299 && Grid.wordSources.Count - 1 >= 279)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = "";
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Button>().onClick.RemoveAllListeners();
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<UnityEngine.UI.Image>().sprite = newsprite;
         }
 
     }
@@ -1336,6 +1407,7 @@ public class createButton : MonoBehaviour
             Counter.text = "2/15";
             panel1.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
             countVarzeshi++;
         }
         else if (countVarzeshi == 2)
@@ -1343,6 +1415,7 @@ public class createButton : MonoBehaviour
             Counter.text = "3/15";
             panel2.gameObject.SetActive(false);
             panel3.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 40);
             countVarzeshi++;
         }
         else if (countVarzeshi == 3)
@@ -1535,6 +1608,7 @@ public class createButton : MonoBehaviour
             Counter.text = "1/15";
             panel2.gameObject.SetActive(false);
             panel1.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(false);
             countVarzeshi--;
         }
         else if (countVarzeshi == 3)
@@ -1542,6 +1616,7 @@ public class createButton : MonoBehaviour
             Counter.text = "2/15";
             panel3.gameObject.SetActive(false);
             panel2.gameObject.SetActive(true);
+            comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
             countVarzeshi--;
         }
         else if (countVarzeshi == 4)
@@ -1782,6 +1857,7 @@ public class createButton : MonoBehaviour
                         Counter.text = "1/15";
                         panel2.gameObject.SetActive(false);
                         panel1.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(false);
                         countVarzeshi--;
                     }
                     else if (countVarzeshi == 3)
@@ -1789,6 +1865,7 @@ public class createButton : MonoBehaviour
                         Counter.text = "2/15";
                         panel3.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi--;
                     }
                     else if (countVarzeshi == 4)
@@ -1982,6 +2059,7 @@ public class createButton : MonoBehaviour
                         Counter.text = "2/15";
                         panel1.gameObject.SetActive(false);
                         panel2.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 20);
                         countVarzeshi++;
                     }
                     else if (countVarzeshi == 2)
@@ -1989,6 +2067,7 @@ public class createButton : MonoBehaviour
                         Counter.text = "3/15";
                         panel2.gameObject.SetActive(false);
                         panel3.gameObject.SetActive(true);
+                        comingSoonPanel.gameObject.SetActive(Grid.wordSources.Count <= 40);
                         countVarzeshi++;
                     }
                     else if (countVarzeshi == 3)
