@@ -91,7 +91,7 @@ public class myTapsell : MonoBehaviour {
 		DescriptionText.text = Fa.faConvert(" بلوط به شما اضافه شد")+50;
 
 		saveClass.gamesaver.LoadGameData ();
-		PlayerPrefs.SetInt ("balootCount", PlayerPrefs.GetInt ("baloot", 0) + 50);
+		PlayerPrefs.SetInt ("balootCount", saveClass.gamesaver.BalootCount + 50);
 		Baloot.text = PlayerPrefs.GetInt ("balootCount", 0).ToString ();
 		PlayerPrefs.SetInt ("balootAddSave", 50);
 		saveClass.gamesaver.BalootCount += PlayerPrefs.GetInt ("balootAddSave", 50);
