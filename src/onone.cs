@@ -203,7 +203,8 @@ public class onone : MonoBehaviour
 
             try
             {
-                File.Move(path2, path);
+                File.Copy(path2, path, true);
+                File.Delete(path2);
             }
             catch (Exception e)
             {
@@ -231,7 +232,8 @@ public class onone : MonoBehaviour
 
             try
             {
-                File.Move(path2, path);
+                File.Copy(path2, path, true);
+                File.Delete(path2);
             }
             catch (Exception e)
             {
@@ -249,7 +251,8 @@ public class onone : MonoBehaviour
 
             try
             {
-                File.Move(path2, path);
+                File.Copy(path2, path, true);
+                File.Delete(path2);
             }
             catch (Exception e)
             {
@@ -266,7 +269,8 @@ public class onone : MonoBehaviour
 
             try
             {
-                File.Move(path2, path);
+                File.Copy(path2, path, true);
+                File.Delete(path2);
             }
             catch (Exception e)
             {
@@ -283,7 +287,8 @@ public class onone : MonoBehaviour
 
             try
             {
-                File.Move(path2, path);
+                File.Copy(path2, path, true);
+                File.Delete(path2);
             }
             catch (Exception e)
             {
@@ -300,7 +305,8 @@ public class onone : MonoBehaviour
 
             try
             {
-                File.Move(path2, path);
+                File.Copy(path2, path, true);
+                File.Delete(path2);
             }
             catch (Exception e)
             {
