@@ -139,7 +139,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwOmomi");
             isOmomiDownload = true;
@@ -158,7 +158,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwTarane");
             isTaraneDownload = true;
@@ -177,7 +177,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwVarzeshi");
             isVarzeshiDownload = true;
@@ -196,7 +196,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwIrangardi");
             isIranGardiDownload = true;
@@ -215,7 +215,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwZarbolmasal");
             isZarbolmasalDownload = true;
@@ -234,7 +234,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwEnglish");
             isEnglishDownload = true;
@@ -253,7 +253,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwCinema");
             isCinemaDownload = true;
@@ -272,7 +272,7 @@ public class reloadLvls : MonoBehaviour {
             print("wwwww" + www.progress);
             yield return null;
         }
-        if (www.isDone)
+        if (www.isDone && string.IsNullOrEmpty(www.error))
         {
             print("wwwwwUniversity");
             isUniversityDownload = true;
@@ -287,7 +287,7 @@ public class reloadLvls : MonoBehaviour {
         isDownloadingPanel.gameObject.SetActive(true);
         yield return new WaitForSeconds(10);
         isDownloadingPanel.gameObject.SetActive(false);
-        if (isOmomiDownload == false || isTaraneDownload == false || isVarzeshiDownload == false || isIranGardiDownload == false || isZarbolmasalDownload == false || isEnglishDownload == false  || isCinemaDownload == false || isUniversityDownload == false)
+        if (!panelForLevelUpdate.gameObject.activeSelf && (isOmomiDownload == false || isTaraneDownload == false || isVarzeshiDownload == false || isIranGardiDownload == false || isZarbolmasalDownload == false || isEnglishDownload == false  || isCinemaDownload == false || isUniversityDownload == false))
         {
             downloadFailPanel.gameObject.SetActive(true);
         }

@@ -63,6 +63,7 @@ namespace UnityEngine
         }
 
         public GameObject gameObject => this;
+        public bool activeSelf => active;
         public bool activeInHierarchy => !destroyed && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
