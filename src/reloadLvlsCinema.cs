@@ -154,7 +154,7 @@ public class reloadLvlsCinema : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield return new WaitForSeconds(10f);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (!isCinemaDownload)
+		if (!panelForLevelUpdate.gameObject.activeSelf && !isCinemaDownload)
 		{
 			downloadFailPanel.gameObject.SetActive(true);
 		}
