@@ -154,7 +154,7 @@ public class reloadLvlsEnglish : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield return new WaitForSeconds(10f);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (!isEnglishDownload)
+		if (!panelForLevelUpdate.gameObject.activeSelf && !isEnglishDownload)
 		{
 			downloadFailPanel.gameObject.SetActive(true);
 		}
