@@ -131,7 +131,7 @@ public class reloadLvlsTarane : MonoBehaviour
 		{print ("wwwww"+www.progress);
 			yield return null;
 		}
-		if (www.isDone)
+		if (www.isDone && string.IsNullOrEmpty (www.error))
 		{
 			print ("wwwwwTarane");
 			isTaraneDownload = true;
