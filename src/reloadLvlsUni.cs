@@ -130,7 +130,7 @@ public class reloadLvlsUni : MonoBehaviour
 		{print ("wwwww"+www.progress);
 			yield return null;
 		}
-		if (www.isDone)
+		if (www.isDone && string.IsNullOrEmpty (www.error))
 		{
 			print ("wwwwwUniversity");
 			isUniversityDownload = true;
