@@ -132,7 +132,7 @@ public class reloadLvlsVarzeshi : MonoBehaviour
 		{print ("wwwww"+www.progress);
 			yield return null;
 		}
-		if (www.isDone)
+		if (www.isDone && string.IsNullOrEmpty (www.error))
 		{
 			print ("wwwwwVarzeshi");
 			isVarzeshiDownload = true;
