@@ -131,7 +131,7 @@ public class reloadLvlsZarbolmasal : MonoBehaviour
 		{print ("wwwww"+www.progress);
 			yield return null;
 		}
-		if (www.isDone)
+		if (www.isDone && string.IsNullOrEmpty (www.error))
 		{
 			print ("wwwwwZarbolmasal");
 			isZarbolmasalDownload = true;
@@ -147,7 +147,7 @@ public class reloadLvlsZarbolmasal : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield	return new WaitForSeconds (10);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (isZarbolmasalDownload==false) {
+		if (!panelForLevelUpdate.gameObject.activeSelf && isZarbolmasalDownload==false) {
 			downloadFailPanel.gameObject.SetActive (true);
 		} else {
 			downloadFailPanel.gameObject.SetActive (false);
