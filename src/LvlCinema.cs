@@ -1842,7 +1842,7 @@ public class LvlCinema : MonoBehaviour
     {
         #if UNITY_ANDROID && !UNITY_EDITOR
 
-        if(Input.GetKey(KeyCode.Escape))
+        if(Input.GetKeyDown(KeyCode.Escape))
         {
             goCat("Category");
         }

@@ -1891,7 +1891,7 @@ public class LvlEnglish : MonoBehaviour {
     private void Update()
     {
 
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             goCat("Category");
         }

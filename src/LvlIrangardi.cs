@@ -2061,9 +2061,7 @@ public class LvlIrangardi : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey stays true for as long as Escape is held. That can start the coroutine on several
-        // frames in a row.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             goCat("Category");
         }

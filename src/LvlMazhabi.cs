@@ -1732,7 +1732,7 @@ public class LvlMazhabi : MonoBehaviour
     void Update()
     {
         // Escape, which is the Android back button, returns to the category scene.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             goCat("Category");
         }

@@ -1741,7 +1741,7 @@ public class LvlTarane : MonoBehaviour {
     }
     void Update()
     {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             goCat("Category");
         }

@@ -1910,9 +1910,7 @@ public class LvlUniversity : MonoBehaviour
 	}
 	void Update()
 	{
-		// GetKey is true on every frame the key is held, so the category coroutine can be started
-		// more than once.
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			goCat("Category");
 		}

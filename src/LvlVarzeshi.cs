@@ -1605,8 +1605,7 @@ public class LvlVarzeshi : MonoBehaviour {
 	}
 
 	void Update(){
-		// GetKey is true for every frame the key is held, so goCat can start more than once.
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			goCat ("Category");
 		}
 

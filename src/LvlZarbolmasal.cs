@@ -1850,9 +1850,7 @@ public class LvlZarbolmasal : MonoBehaviour
 
     void Update()
     {
-        // GetKey is true on every frame the key is held. goCat can therefore start several
-        // coroutines before the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             goCat("Category");
         }
