@@ -81,9 +81,7 @@ public class LvlEnglish : MonoBehaviour {
 		panel14.gameObject.SetActive(false);
 		panel15.gameObject.SetActive(false);
 
-		// Music1 and Music2 are both looked up by the same tag, so both resolve to the same
-		// object.
-		Music1 = GameObject.FindGameObjectWithTag("music2");
+		Music1 = GameObject.FindGameObjectWithTag("music1");
 		Music2 = GameObject.FindGameObjectWithTag("music2");
 		Music3 = GameObject.FindGameObjectWithTag("music3");
 		Musiccore = GameObject.FindGameObjectWithTag("musiccore");
@@ -1344,42 +1342,111 @@ public class LvlEnglish : MonoBehaviour {
 
         // When the loaded count falls inside a page, the button one past the last loaded level is
         // blanked and unhooked. For example, a count of 105 gives index 105 % 20 = 5, which is
-        // button 106 on page 6. Only pages 6 to 10 get this pass, and only for counts from 102 to
-        // 119, 122 to 139, and so on.
-        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 > 100)
+        // button 106 on page 6. Every count from 0 to 299 is covered, on pages 1 to 15.
+        if (Grid.wordSources.Count - 1 < 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level1Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level1Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level1Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 39 && Grid.wordSources.Count - 1 >= 19)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level2Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level2Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level2Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 59 && Grid.wordSources.Count - 1 >= 39)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level3Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level3Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level3Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 79 && Grid.wordSources.Count - 1 >= 59)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level4Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level4Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level4Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 99 && Grid.wordSources.Count - 1 >= 79)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level5Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level5Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level5Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 119 && Grid.wordSources.Count - 1 >= 99)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level6Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level6Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level6Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 > 120)
+        if (Grid.wordSources.Count - 1 < 139 && Grid.wordSources.Count - 1 >= 119)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level7Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level7Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level7Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 > 140)
+        if (Grid.wordSources.Count - 1 < 159 && Grid.wordSources.Count - 1 >= 139)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level8Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level8Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level8Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 > 160)
+        if (Grid.wordSources.Count - 1 < 179 && Grid.wordSources.Count - 1 >= 159)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level9Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level9Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level9Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
-        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 > 180)
+        if (Grid.wordSources.Count - 1 < 199 && Grid.wordSources.Count - 1 >= 179)
         {
             print("WordSource.count= " + Grid.wordSources.Count);
             level10Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
             level10Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
             level10Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 219 && Grid.wordSources.Count - 1 >= 199)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level11Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level11Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level11Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 239 && Grid.wordSources.Count - 1 >= 219)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level12Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level12Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level12Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 259 && Grid.wordSources.Count - 1 >= 239)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level13Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level13Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level13Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 279 && Grid.wordSources.Count - 1 >= 259)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level14Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level14Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level14Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
+        }
+        if (Grid.wordSources.Count - 1 < 299 && Grid.wordSources.Count - 1 >= 279)
+        {
+            print("WordSource.count= " + Grid.wordSources.Count);
+            level15Buttons[Grid.wordSources.Count % 20].GetComponentInChildren<Text>().text = string.Empty;
+            level15Buttons[Grid.wordSources.Count % 20].GetComponent<Button>().onClick.RemoveAllListeners();
+            level15Buttons[Grid.wordSources.Count % 20].image.sprite = newsprite;
         }
     }
     #endregion
