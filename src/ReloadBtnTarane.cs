@@ -20,12 +20,17 @@ public class ReloadBtnTarane : MonoBehaviour
 		IEnumerator ReloadLVLBtnTarane ()
 		{
 
-				// The server text must be a bare integer; Convert.ToInt32 throws on text that is
-				// empty or not a number, and no button state is set.
+				// The server text must be a bare integer; on a request error or text that is
+				// empty or not a number, the reload button is shown off.
 				WWW www = new WWW ("http://203.0.113.10/game/levels/levelNumberTarane.txt");
 
 				yield return www;
-				int levelNumber = Convert.ToInt32 (www.text.Trim ());
+				int levelNumber;
+				if (!string.IsNullOrEmpty (www.error) || !int.TryParse (www.text.Trim (), out levelNumber)) {
+						ReloadBtnOn.gameObject.SetActive (false);
+						ReloadBtnOnOff.gameObject.SetActive (true);
+						yield break;
+				}
 
 				saveClass.gamesaver8.LoadGameData ();
 
