@@ -154,7 +154,7 @@ public class reloadLvlsIranGardi : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield return new WaitForSeconds(10f);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (!isIranGardiDownload)
+		if (!panelForLevelUpdate.gameObject.activeSelf && !isIranGardiDownload)
 		{
 			downloadFailPanel.gameObject.SetActive(true);
 		}

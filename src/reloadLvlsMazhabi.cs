@@ -154,7 +154,7 @@ public class reloadLvlsMazhabi : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield return new WaitForSeconds(10f);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (!isMazhabiDownload)
+		if (!panelForLevelUpdate.gameObject.activeSelf && !isMazhabiDownload)
 		{
 			downloadFailPanel.gameObject.SetActive(true);
 		}

@@ -154,7 +154,7 @@ public class reloadLvlsOmomi : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield return new WaitForSeconds(10f);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (!isOmomiDownload)
+		if (!panelForLevelUpdate.gameObject.activeSelf && !isOmomiDownload)
 		{
 			downloadFailPanel.gameObject.SetActive(true);
 		}

@@ -147,7 +147,7 @@ public class reloadLvlsTarane : MonoBehaviour
 			isDownloadingPanel.gameObject.SetActive(true);
 			yield	return new WaitForSeconds (10);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (isTaraneDownload==false) {
+		if (!panelForLevelUpdate.gameObject.activeSelf && isTaraneDownload==false) {
 			downloadFailPanel.gameObject.SetActive (true);
 		} else {
 			downloadFailPanel.gameObject.SetActive (false);

@@ -147,7 +147,7 @@ public class reloadLvlsUni : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield	return new WaitForSeconds (10);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (isUniversityDownload==false) {
+		if (!panelForLevelUpdate.gameObject.activeSelf && isUniversityDownload==false) {
 			downloadFailPanel.gameObject.SetActive (true);
 		} else {
 			downloadFailPanel.gameObject.SetActive (false);

@@ -148,7 +148,7 @@ public class reloadLvlsVarzeshi : MonoBehaviour
 		isDownloadingPanel.gameObject.SetActive(true);
 		yield	return new WaitForSeconds (10);
 		isDownloadingPanel.gameObject.SetActive(false);
-		if (isVarzeshiDownload==false) {
+		if (!panelForLevelUpdate.gameObject.activeSelf && isVarzeshiDownload==false) {
 			downloadFailPanel.gameObject.SetActive (true);
 		} else {
 			downloadFailPanel.gameObject.SetActive (false);
