@@ -129,6 +129,7 @@ public class TaraneHelp : MonoBehaviour
 						BtnHazf.gameObject.SetActive (false);
 						HelpPanel.gameObject.SetActive (false);
 						mainCamera.gameObject.SetActive (true);
+						stepCore.gameObject.SetActive (true);
 						countScore.gameObject.SetActive (true);
 						countBaloot.gameObject.SetActive (true);
 						btnAskFriend.gameObject.SetActive (true);
