@@ -120,8 +120,8 @@ public class User : MonoBehaviour
         WordGame.baloot = saveClass.gamesaver.BalootCount;
 
 
-        // New players get the saved version set to the build here so the update bonus is not given
-        // on first install.
+        // New players get the name dialog. Their saved version started at 0, so the update bonus
+        // above has already been given on this first launch.
         if (saveClass.gamesaver.user.Equals(string.Empty))
         {
             InputField.SubmitEvent submitEvent = new InputField.SubmitEvent();
