@@ -103,14 +103,27 @@ public class CategoryTests
     }
 
     [Fact]
-    public void PressingAnOpenLevelLoadsCoreAndALockedOneDoesNothing()
+    public void PressingAnOpenLevelStopsTheMenuMusicAndLoadsCoreAndALockedOneDoesNothing()
     {
         using var g = At("LvlVarzeshi", o => { o.gamesaver.maxLvlVarzeshi = 1; Save(o.gamesaver); });
         g.Do("press 3", "wait 1");
         Assert.StartsWith("scene LvlVarzeshi", g.Screen);
-        g.Do("press 2", "wait 1");
+        var music1 = GameObject.FindGameObjectWithTag("music1").GetComponent<AudioSource>();
+        music1.Play();
+        g.Do("press 2");
+        Assert.False(music1.isPlaying);
+        g.Do("wait 1");
         Assert.StartsWith("scene Core", g.Screen);
         Assert.Equal((2, 1), (Grid.CategoryNum, Grid.lvl));
+    }
+
+    [Fact]
+    public void OnceEveryLevelIsWonTheButtonPastTheDataStaysLocked()
+    {
+        using var g = At("LvlCinema", o => { o.gamesaver4.maxLvlCinema = 3; o.gamesaver4.SaveGameData(); });
+        Assert.Contains("button 3 [3]", g.Screen);
+        g.Do("press 4", "wait 1");
+        Assert.StartsWith("scene LvlCinema", g.Screen);
     }
 
     [Fact]
@@ -149,5 +162,39 @@ public class CategoryTests
         g.Do("click reloadLvlsTarane.btbt", "wait 11");
         Assert.Contains("shown downloadFailPanel", g.Screen);
         Assert.Equal(before, File.ReadAllText(Path.Combine(g.Data, "Tarane.txt")));
+    }
+
+    [Fact]
+    public void TheMapsOwnReloadKeepsTheFileWhenTheRequestFails()
+    {
+        using var g = At("LvlOmomi", hostMap: "203.0.113.10=http://127.0.0.1:9");
+        var before = File.ReadAllText(Path.Combine(g.Data, "Omomi.txt"));
+        g.Do("click createButton.reLoadBtn", "wait 1");
+        Assert.Equal(before, File.ReadAllText(Path.Combine(g.Data, "Omomi.txt")));
+    }
+
+    [Fact]
+    public void ALevelFileTheServerFailsToSendKeepsTheFileAndShowsTheFailurePanel()
+    {
+        using var g = At("LvlTarane");
+        // a server that sends the level count but has no level files (404)
+        var dir = Directory.CreateDirectory(Path.Combine(g.Data, "server")).FullName;
+        File.Copy(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/settings.json"), Path.Combine(dir, "settings.json"));
+        using var s = new GameServer.Server(dir);
+        s.Start();
+        Engine.HostMap["203.0.113.10"] = s.BaseUrl;
+        var before = File.ReadAllText(Path.Combine(g.Data, "Tarane.txt"));
+        g.Do("click reloadLvlsTarane.btbt", "wait 11");
+        Assert.Contains("shown downloadFailPanel", g.Screen);
+        Assert.Equal(before, File.ReadAllText(Path.Combine(g.Data, "Tarane.txt")));
+    }
+
+    [Fact]
+    public void NoNewLevelsShowsTheNoticeWithoutTheFailurePanel()
+    {
+        using var g = At("LvlCinema", o => { o.gamesaver8.levelNumberCinema = 45; o.gamesaver8.SaveGameData(); });
+        g.Do("click reloadLvlsCinema.btbt", "wait 11");
+        Assert.Contains("shown panelForLevelUpdate", g.Screen);
+        Assert.DoesNotContain("shown downloadFailPanel", g.Screen);
     }
 }
