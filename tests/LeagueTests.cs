@@ -122,6 +122,17 @@ public class LeagueTests
         Assert.DoesNotContain("CWordOnline2", g.Screen);
     }
 
+    // 3:00 with the 30 s bought, about 15 s left at the win: the bonus is 0, not taken off the score.
+    [Fact]
+    public void AWinInTheLast30SecondsAfterBuyingExtraTimeAddsNoTimeBonus()
+    {
+        using var g = InRound();
+        g.Do("click TimeOnline.add30Second", "wait 165");
+        g.Do(Words);
+        Assert.Contains("shown WinBoxPanelOnline", g.Screen);
+        Assert.Equal(1100, g.Saves.gamesaver.ScoreCount);
+    }
+
     [Fact]
     public void EscapeAsksAndTheTutorialShowsOnce()
     {
@@ -154,5 +165,24 @@ public class LeagueTests
         g.Do("wait 8");
         Assert.Contains("shown WinBoxPanel\n", g.Screen);
         Assert.Equal((513, 10), (g.Saves.gamesaver.BalootCount, g.Saves.gamesaver.ScoreCount));
+    }
+
+    // Leaving asks first; cancelling keeps the puzzle playable, confirming leaves no answers behind.
+    [Theory]
+    [InlineData("key escape")]
+    [InlineData("click BackToLvl.BackToMyLVL")]
+    public void LeavingTheOlderOnlineModeAsksAndCancelKeepsThePuzzle(string leave)
+    {
+        Grid.maxLevel = 0;
+        using var g = new Game();
+        g.Do("wait 4", "type User.UserTxt Sara", "click User.onButtonClick", "click OnlineLvl.btnc", "wait 3", "click Grid.okeyBtnLeague", Words[0], leave);
+        Assert.Contains("shown SurePanelExit", g.Screen);
+        g.Do("click BackToLvl.exitCancel");
+        g.Do(Words[1..]);
+        g.Do("wait 8");
+        Assert.Contains("shown WinBoxPanel\n", g.Screen);
+        g.Do(leave, "click BackToLvl.exit", "wait 2");
+        Assert.StartsWith("scene Main", g.Screen);
+        Assert.Empty(WordData.dictionary);
     }
 }
