@@ -157,8 +157,10 @@ public class MainMenuTests
     public void TheSpecialOfferShowsTheServersPackAndCountsDownOnceASecond()
     {
         using var g = new Game();
+        g.Host.Server.Clock = new DateTime(DateTime.Now.Year, 11, 20, 10, 30, 0);  // the offer ends on 12/31 at 23:59
         g.Do("wait 4", "click PishnahadVizhe.openPishnahadVizhePanel");
         var screen = g.Screen;
+        Assert.Matches(@"text chornometer: 41 :13 :2\d :\d\d\n", screen);
         Assert.Contains("shown pishnahadVizhePanel", screen);
         Assert.Contains("text numberOfBalootVizhe:  بلوط 5000", screen);
         Assert.Contains("text realPriceVizhe:  تومان10000", screen);

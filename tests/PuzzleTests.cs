@@ -198,5 +198,7 @@ public class PuzzleTests
         Enter(g, cat, 0);
         Assert.Contains("shown HelpPanel\nshown step1\n", g.Screen);
         Assert.Single(Regex.Matches(g.Screen, "HelpPanel"));
+        for (int i = 0; i < 3; i++) g.Do("click " + (cat == 1 ? "TaraneHelp" : "MazhabiHelp") + ".deActiveBtn", "wait 3");
+        Assert.Contains("shown stepCore\n", g.Screen);
     }
 }

@@ -50,6 +50,15 @@ public class RankingTests
     }
 
     [Fact]
+    public void TheChoiceViewShowsOnlyTheDailyList()
+    {
+        using var g = Open();
+        g.Do("click RankingBtn.showMainRankChois", "wait 3");
+        Shows(g, "shown MainRankChoice", "shown RankingDaily", "text Rank1: سارا");
+        Assert.DoesNotContain("shown RankingTotal", g.Screen);
+    }
+
+    [Fact]
     public void AKnownPlayerIsUpdatedNotListedTwice()
     {
         using var g = Open(total: 10);
@@ -113,6 +122,18 @@ public class RankingTests
         Engine.HostMap["203.0.113.10"] = Engine.HostMap["www.google.com"] = g.Host.Server.BaseUrl;
         g.Do("click Ranking.ExitPanel", "wait 3");
         Shows(g, "text Rank1: مریم", "text Rank11: Sara.4");
+    }
+
+    [Fact]
+    public void AFailedCheckOfTheLeaguePlayerShowsNoInternet()
+    {
+        using var g = Open();
+        Engine.HostMap["203.0.113.10"] = "http://127.0.0.1:9";
+        g.Do("click RankingBtn.showMainRankChoisLeague", "wait 3");
+        Shows(g, "shown NoInternet");
+        g.Do("click RankingBtn.showWeeklyLeague", "click RankingWeeklyLeague.ExitPanel", "wait 3");
+        Shows(g, "shown NoInternet");
+        Assert.DoesNotContain("shown WaitPanel", g.Screen);
     }
 
     [Fact]
