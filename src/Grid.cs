@@ -1997,7 +1997,7 @@ public class Grid : MonoBehaviour
                 i++;
                 // A level without an "ht" section adds words and letters but no clues or level
                 // number, so helpTexts and levelNumbers become shorter than tWords.
-                if (unHash(sp[i].Trim()) == "ht")
+                if (i < sp.Length && unHash(sp[i].Trim()) == "ht")
                 {
                     i++;
                     do
@@ -2080,7 +2080,7 @@ public class Grid : MonoBehaviour
                 helpWordsTemp.Add(hw);
                 wordSources.Add(unHash(sp[i].Trim()));
                 i++;
-                if (unHash(sp[i].Trim()) == "ht")
+                if (i < sp.Length && unHash(sp[i].Trim()) == "ht")
                 {
                     i++;
                     do
