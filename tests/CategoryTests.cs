@@ -5,7 +5,7 @@ using Xunit;
 
 public class CategoryTests
 {
-    // A fresh game with these saves, on the named scene (reached from Main, whose scripts are another issue's).
+    // A fresh game with these saves, loaded straight onto the named scene.
     static Game At(string scene, Action<onone> saves = null, string hostMap = null)
     {
         var g = new Game(hostMap);

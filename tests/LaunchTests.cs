@@ -32,7 +32,7 @@ public class LaunchTests
         using var g = new Game();
         var s = new GameSaver();
         s.InitializeGame();
-        Assert.True(s.first == false);  // onone's first run cleared it
+        Assert.False(s.first);  // onone's first run cleared it
         Assert.Equal("", s.user);
         Assert.Equal(1, s.panelNumberOmomi);
         s.BalootCount = 1234;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -8,8 +7,6 @@ using Xunit;
 
 public class PuzzleTests
 {
-    static readonly string[] Files = { "Omomi", "Tarane", "Varzeshi", "IranGardi", "", "Zarbolmasal", "English", "Cinema", "University", "Mazhabi" };
-
     static int MaxLevel(onone s, int cat) => cat switch
     {
         0 => s.gamesaver.maxLvlOmomi, 1 => s.gamesaver.maxLvlTarane, 2 => s.gamesaver.maxLvlVarzeshi, 3 => s.gamesaver.maxLvlIranGardi,

@@ -39,7 +39,7 @@ namespace UnityEngine
             if (original is Component c)
             {
                 var map = new Dictionary<object, object>();
-                var clone = c.gameObject.CloneTree(map);
+                c.gameObject.CloneTree(map);
                 return (T)map[c];
             }
             return (T)original.MemberwiseClone();

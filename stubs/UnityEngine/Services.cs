@@ -75,7 +75,7 @@ namespace UnityEngine
         public string text => Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF');
         public Texture2D texture => new Texture2D(2, 2);
 
-        public WWW(string url) : this(url, (WWWForm)null) { }
+        public WWW(string url) : this(url, null) { }
         public WWW(string url, WWWForm form)
         {
             (bytes, error) = Fetch(url, form?.fields);
