@@ -2043,7 +2043,7 @@ public class Grid : MonoBehaviour
             result0 = File.ReadAllText(filePath0);
         }
         print("text=" + result0);
-        spliter3(result0.Trim().ToString());
+        spliter3(result0.Trim());
     }
     /// <summary>
     /// Same block format as spliter, but the answers keep their spaces and the lists are cleared
@@ -2179,7 +2179,7 @@ public class Grid : MonoBehaviour
         narahat = GameObject.FindGameObjectWithTag("narahat");
 
         // Keeps the screen from dimming while a puzzle is open.
-        Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         // Every save object is loaded here because the checks below read fields from all of them.
         saveClass.gamesaver.LoadGameData();
@@ -4100,19 +4100,17 @@ public class Grid : MonoBehaviour
     public void matchTwordsWithWordSource()
     {
         wordSource = wordSources[lvl];
-        var wordsourceckeck = wordSource;
         // Each call counts the decoys that are left from zero.
         countOfWrongHarf = countIEven = countIOdd = 0;
 
         // Normally only the first answer counts. In category 1 from lvl 79 on, the first two
         // answers are joined.
-        var trueKalame = tWords[lvl][0] + string.Empty;
+        var trueKalame = tWords[lvl][0];
         if (CategoryNum == 1)
         {
             if (lvl > 78)
             {
-                var trueKalame2 = tWords[lvl][1] + string.Empty;
-                trueKalame += trueKalame2;
+                trueKalame += tWords[lvl][1];
                 print("trueKalame" + trueKalame);
             }
         }
@@ -4666,11 +4664,11 @@ public class Grid : MonoBehaviour
                             Convert.ToInt32(nums[z].text[1] + string.Empty) == j + 1)
                         {
                             r = z;
-                            print("rand=" + z + string.Empty);
+                            print("rand=" + z);
                         }
                     }
 
-                    print("rand=" + r + string.Empty);
+                    print("rand=" + r);
 
                     // Words longer than 6 letters continue on the next row, so letter 7 (i = 6)
                     // goes to column 0 of the row below.

@@ -493,8 +493,7 @@ public class LvlEnglish : MonoBehaviour {
 	{
 		Encoding utf8 = Encoding.UTF8;
 		Byte[] encodedBytes = utf8.GetBytes(st);
-		string decodedString = utf8.GetString(encodedBytes,0,encodedBytes.Length);
-		return decodedString;
+		return utf8.GetString(encodedBytes,0,encodedBytes.Length);
 	}
 
 	/// <summary>

@@ -820,7 +820,7 @@ public class LvlIrangardi : MonoBehaviour
 
         // Trimming removes surrounding whitespace, including a trailing newline, so Split does not
         // produce an extra empty last line.
-        spliter(result0.Trim().ToString());
+        spliter(result0.Trim());
     }
 
     private IEnumerator start(string scene){
@@ -2033,7 +2033,6 @@ public class LvlIrangardi : MonoBehaviour
             print("wwwww" + www.progress);
             yield return null;
         }
-        string path = "IranGardi.txt";
         if (string.IsNullOrEmpty(www.error) && !string.IsNullOrEmpty(www.text))
         {
             System.IO.File.WriteAllText(System.IO.Path.Combine(Application.persistentDataPath, "IranGardi.txt"), www.text);

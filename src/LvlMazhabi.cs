@@ -704,7 +704,7 @@ public class LvlMazhabi : MonoBehaviour
             result0 = www2.text;
         }
         else result0 = System.IO.File.ReadAllText(filePath0);
-        spliter(("" + result0.Trim()));
+        spliter(result0.Trim());
     }
 
     IEnumerator start(string scene)

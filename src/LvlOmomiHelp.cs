@@ -227,6 +227,6 @@ public class LvlOmomiHelp : MonoBehaviour
         }
         // The outer whitespace is trimmed before splitting so that a trailing newline does not add
         // an empty last line.
-        spliter((result.Trim()).ToString());
+        spliter(result.Trim());
     }
 }

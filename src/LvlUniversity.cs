@@ -709,7 +709,7 @@ public class LvlUniversity : MonoBehaviour
 		{
 			result0 = System.IO.File.ReadAllText(filePath0);
 		}
-		spliter((result0.Trim()));
+		spliter(result0.Trim());
 	}
 	IEnumerator start(string scene)
 	{

@@ -701,7 +701,7 @@ public class LvlZarbolmasal : MonoBehaviour
 
         // The outer Trim drops leading and trailing newlines, so the split yields no empty first
         // or last record line.
-        spliter(result0.Trim().ToString());
+        spliter(result0.Trim());
     }
 
     IEnumerator start(string scene)

@@ -119,8 +119,7 @@ public class PishnahadVizhe : MonoBehaviour {
 		WWW www = new WWW ("http://203.0.113.10/moshtary/MrMokh/time.php");
 		yield return www;
 		if (www.isDone) {
-			long delta =timeBaghiMande(((string)(www.text)).ToString().Trim(), ((string)(finishTimeCount)).ToString().Trim());
-			deltaTime =delta;
+			deltaTime =timeBaghiMande(www.text.Trim(), finishTimeCount.Trim());
 			StartCoroutine(chorno());
 		}
 	}

@@ -324,7 +324,7 @@ public class RankingDaily : MonoBehaviour {
 
 		rankingBtn = GameObject.Find ("GameObjectRankingBtn");
 
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		khatar.text = System.Collections.Fa.faConvert ("خطا!");
 		Darkhast1.text = System.Collections.Fa.faConvert ("اینترنتت به مشکل خورده");
 		retry.text =  System.Collections.Fa.faConvert ("تلاش مجدد");

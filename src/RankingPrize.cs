@@ -100,7 +100,7 @@ public class RankingPrize : MonoBehaviour {
 		print (_www2.text);
 		
 		
-		string[] todayTime = (_www2.text.Split ('/')) as string[];
+		string[] todayTime = _www2.text.Split ('/');
 		
 		
 		year = int.Parse (todayTime [0]);

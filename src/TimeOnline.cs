@@ -138,7 +138,7 @@ public class TimeOnline : MonoBehaviour
 		yield return www;
 		if(www.isDone)
 		{
-			long dd = timeBaghiMande(www.text.ToString().Trim(), www.text.ToString().Trim());
+			long dd = timeBaghiMande(www.text.Trim(), www.text.Trim());
 			print("Deltaaa: " + dd);
 			deltaTime = dd;
 			StartCoroutine(chorno());
@@ -148,7 +148,6 @@ public class TimeOnline : MonoBehaviour
 	{
 		while (deltaTime >=0){
 
-			int h = (int)(deltaTime / 3600);
 			int m = (int)((deltaTime % 3600) / 60);
 			int s = (int)((deltaTime % 3600) % 60);
 			chornometer.text = m.ToString("D2") + " :" + s.ToString("D2");

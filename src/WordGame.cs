@@ -178,11 +178,11 @@ public class WordGame : MonoBehaviour
                 // Category 6 shows the English letter of each tile. Every other category uses
                 // TypeChar.
                 if (Grid.CategoryNum == 6) {
-                    text1 = (string)Fa.faConvert ("" + selectedTile.TypeCharEN);
-                    st += (string)Fa.faConvert ("" + selectedTile.TypeCharEN);
+                    text1 = Fa.faConvert ("" + selectedTile.TypeCharEN);
+                    st += Fa.faConvert ("" + selectedTile.TypeCharEN);
                 } else {
-                    text1 = (string)Fa.faConvert ("" + selectedTile.TypeChar);
-                    st += (string)Fa.faConvert ("" + selectedTile.TypeChar);
+                    text1 = Fa.faConvert ("" + selectedTile.TypeChar);
+                    st += Fa.faConvert ("" + selectedTile.TypeChar);
                 }
             }
 
@@ -243,7 +243,7 @@ public class WordGame : MonoBehaviour
             }
 
             string selectedWord = new string (letters);
-        statusLabel.text=  (string)Fa.faConvert(selectedWord);
+        statusLabel.text=  Fa.faConvert(selectedWord);
 
 
         // Correct word: its tiles are marked used and hidden, so they cannot be picked again and
@@ -336,11 +336,7 @@ public class WordGame : MonoBehaviour
                 // its help flags and its answer-board row.
                 int selectsWords = tword.IndexOf (selectedWord);
                 StartCoroutine (saymokha1 ());
-						MrMokhSareNakh.text = (string)Fa.faConvert(Grid.helpTexts [Grid.lvl] [selectsWords]);
-                string sarnakh = "سرنخ ";
-                sarnakh = (string)Fa.faConvert(sarnakh);
-                string kalame = "کلمه ";
-                kalame = (string)Fa.faConvert(kalame);
+						MrMokhSareNakh.text = Fa.faConvert(Grid.helpTexts [Grid.lvl] [selectsWords]);
 
                 // Marks this word's clue and word help as used, so they are not offered again.
                 Grid.TextHelpNumber[selectsWords] = true;
@@ -568,8 +564,7 @@ public class WordGame : MonoBehaviour
 
                     saveClass.gamesaver.SaveGameData();
 
-                    string balootCountString = baloot.ToString();
-                    balootTxt.text = balootCountString;
+                    balootTxt.text = baloot.ToString();
 
                     scoreTxt.text = score.ToString();
 
@@ -1140,9 +1135,7 @@ public class WordGame : MonoBehaviour
 
 														}}
 
-			char[] letters = st.ToCharArray ();
-
-            statusLabel.text = (string)Fa.faConvert(new string (letters));
+            statusLabel.text = Fa.faConvert(st);
 
             selectedTile.Select(true);
 

@@ -135,7 +135,6 @@ public class reloadLvlsTarane : MonoBehaviour
 		{
 			print ("wwwwwTarane");
 			isTaraneDownload = true;
-			string path = "Tarane.txt";
 			File.Delete(Path.Combine(Application.persistentDataPath,"Tarane.txt"));
 			File.WriteAllText(Path.Combine(Application.persistentDataPath,"Tarane.txt"), www.text);
 

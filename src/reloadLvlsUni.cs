@@ -134,7 +134,6 @@ public class reloadLvlsUni : MonoBehaviour
 		{
 			print ("wwwwwUniversity");
 			isUniversityDownload = true;
-			string path = "University.txt";
 			File.Delete(Path.Combine(Application.persistentDataPath,"University.txt"));
 			File.WriteAllText(Path.Combine(Application.persistentDataPath,"University.txt"), www.text);
 

@@ -136,7 +136,6 @@ public class reloadLvlsVarzeshi : MonoBehaviour
 		{
 			print ("wwwwwVarzeshi");
 			isVarzeshiDownload = true;
-			string path = "Varzeshi.txt";
 			File.Delete(Path.Combine(Application.persistentDataPath,"Varzeshi.txt"));
 			File.WriteAllText(Path.Combine(Application.persistentDataPath,"Varzeshi.txt"), www.text);
 			

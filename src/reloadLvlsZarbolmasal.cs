@@ -135,7 +135,6 @@ public class reloadLvlsZarbolmasal : MonoBehaviour
 		{
 			print ("wwwwwZarbolmasal");
 			isZarbolmasalDownload = true;
-			string path = "Zarbolmasal.txt";
 			File.Delete(Path.Combine(Application.persistentDataPath,"Zarbolmasal.txt"));
 			File.WriteAllText(Path.Combine(Application.persistentDataPath,"Zarbolmasal.txt"), www.text);
 			

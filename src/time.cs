@@ -34,7 +34,7 @@ public class time : MonoBehaviour
 
         if (www.isDone)
         {
-            spliter(www.text.ToString().Trim());
+            spliter(www.text.Trim());
         }
 
     }
