@@ -592,18 +592,18 @@ public class LvlCinema : MonoBehaviour
     {
 
         string filePath = Path.Combine(Application.persistentDataPath, "Cinema.txt");
-        string dataAsJson = null;
+        string fileText = null;
         if (filePath.Contains("://"))
         {
             WWW www = new WWW(filePath);
             yield return www;
-            dataAsJson = www.text;
+            fileText = www.text;
         }
         else
         {
-            dataAsJson = File.ReadAllText(filePath);
+            fileText = File.ReadAllText(filePath);
         }
-        spliter(dataAsJson.Trim());
+        spliter(fileText.Trim());
     }
 
     public void go(string lName)

@@ -23,19 +23,19 @@ public class LvlEnglish : MonoBehaviour {
 	public Text Counter;
 
 	/// <summary>
-	/// Returns a page count and sets mod to temp % 20, not to thisCategoriMaxLVL % 20. For example,
-	/// 45 gives temp 2, so mod is 2 and the result is 3. 40 also gives temp 2 and mod 2, so the
-	/// result is again 3.
+	/// Returns a page count and sets mod to panelNumber % 20, not to thisCategoriMaxLVL % 20. For
+	/// example, 45 gives panelNumber 2, so mod is 2 and the result is 3. 40 also gives panelNumber
+	/// 2 and mod 2, so the result is again 3.
 	/// </summary>
 	public int getPanelNumberInLVL(int thisCategoriMaxLVL ,ref int mod)
 	{
-		int temp = thisCategoriMaxLVL / 20;
-		mod = temp % 20;
+		int panelNumber = thisCategoriMaxLVL / 20;
+		mod = panelNumber % 20;
 		if(mod != 0)
 		{
-			return temp + 1;
+			return panelNumber + 1;
 		}
-		return temp;
+		return panelNumber;
 	}
 
 	public GameObject panelForUpdateLevels;
@@ -532,9 +532,9 @@ public class LvlEnglish : MonoBehaviour {
 		Grid.levelNumbers.Clear ();
 		for (int i=0; i<temp.Length; i++)
 		{
-			List<string> ls = new List<string> ();
-			List<string> co = new List<string> ();
-			List<string> col = new List<string> ();
+			List<string> word = new List<string> ();
+			List<string> helpText = new List<string> ();
+			List<string> helpWord = new List<string> ();
 
 			// Lines that are not a "cls" marker outside a record are skipped.
 			if (unHash (temp [i].Trim ()) == "cls") {
@@ -545,19 +545,19 @@ public class LvlEnglish : MonoBehaviour {
 				// At least one word line is always taken, even if the first line after "cls" is
 				// already "#".
 				do {
-					ls.Add (unHash (temp [i].Trim ()));
-					col.Add (unHash (temp [i].Trim ()));
+					word.Add (unHash (temp [i].Trim ()));
+					helpWord.Add (unHash (temp [i].Trim ()));
 					i++;
 				} while (i < temp.Length && unHash (temp [i].Trim ()) != "#");
 				i++;
 				if (i >= temp.Length) {
 					break;
 				}
-				// The same col list goes into both helpWords and helpWordsTemp. The
+				// The same helpWord list goes into both helpWords and helpWordsTemp. The
 				// space-stripping pass below then writes into that shared list.
-				Grid.tWords.Add (ls);
-				Grid.helpWords.Add (col);
-				Grid.helpWordsTemp.Add (col);
+				Grid.tWords.Add (word);
+				Grid.helpWords.Add (helpWord);
+				Grid.helpWordsTemp.Add (helpWord);
 				Grid.wordSources.Add (unHash (temp [i].Trim ()));
 				i++;
 				// The help section is optional. Without "ht", helpTexts and levelNumbers get no
@@ -569,10 +569,10 @@ public class LvlEnglish : MonoBehaviour {
 						break;
 					}
 					do {
-						co.Add (unHash (temp [i].Trim ()));
+						helpText.Add (unHash (temp [i].Trim ()));
 						i++;
 					} while (i < temp.Length && unHash (temp [i].Trim ()) != "ln");
-					Grid.helpTexts.Add (co);
+					Grid.helpTexts.Add (helpText);
 					i++;
 					if (i >= temp.Length) {
 						break;

@@ -701,9 +701,9 @@ public class LvlIrangardi : MonoBehaviour
         Grid.levelNumbers.Clear();
         for (int counter = 0; counter < split.Length; counter++)
         {
-            List<string> t = new List<string>();
-            List<string> ht = new List<string>();
-            List<string> tt = new List<string>();
+            List<string> word = new List<string>();
+            List<string> helpText = new List<string>();
+            List<string> helpWord = new List<string>();
             // Lines before the first "cls", and any stray lines between records, are skipped by
             // the outer loop.
             if (unHash(split[counter].Trim()) == "cls")
@@ -717,8 +717,8 @@ public class LvlIrangardi : MonoBehaviour
                 // line is "#". So a record always holds at least one word.
                 do
                 {
-                    t.Add(unHash(split[counter].Trim()));
-                    tt.Add(unHash(split[counter].Trim()));
+                    word.Add(unHash(split[counter].Trim()));
+                    helpWord.Add(unHash(split[counter].Trim()));
                     counter++;
                 } while (counter < split.Length && unHash(split[counter].Trim()) != "#");
                 // Steps past the "#" line. If the file ends here, the words just read are dropped,
@@ -730,11 +730,11 @@ public class LvlIrangardi : MonoBehaviour
                 }
                 // tWords, helpWords and wordSources are appended together. This keeps index i in
                 // one list pointing at the same level as index i in the others.
-                Grid.tWords.Add(t);
-                Grid.helpWords.Add(tt);
-                // helpWords and helpWordsTemp hold the same list object, tt. The space-stripping
-                // loop at the end of this method therefore writes into both of them.
-                Grid.helpWordsTemp.Add(tt);
+                Grid.tWords.Add(word);
+                Grid.helpWords.Add(helpWord);
+                // helpWords and helpWordsTemp hold the same list object, helpWord. The
+                // space-stripping loop at the end of this method therefore writes into both of them.
+                Grid.helpWordsTemp.Add(helpWord);
                 // wordSources.Count is the number of complete records. The panel code below treats
                 // it as the number of playable levels.
                 Grid.wordSources.Add(unHash(split[counter].Trim()));
@@ -750,10 +750,10 @@ public class LvlIrangardi : MonoBehaviour
                     }
                     do
                     {
-                        ht.Add(unHash(split[counter].Trim()));
+                        helpText.Add(unHash(split[counter].Trim()));
                         counter++;
                     } while (counter < split.Length && unHash(split[counter].Trim()) != "ln");
-                    Grid.helpTexts.Add(ht);
+                    Grid.helpTexts.Add(helpText);
                     // Skips the "ln" line. The line after it must be a number.
                     counter++;
                     if (counter >= split.Length)

@@ -577,9 +577,9 @@ public class LvlMazhabi : MonoBehaviour
 
         for (int i = 0; i < s.Length; i++)
         {
-            List<string> ss = new List<string>();
-            List<string> sss = new List<string>();
-            List<string> sh = new List<string>();
+            List<string> word = new List<string>();
+            List<string> helpText = new List<string>();
+            List<string> helpWord = new List<string>();
 
             // Each level block starts with a "cls" line. Word lines follow up to a "#" line, then
             // one word-source line. An optional "ht" line may follow, with help lines up to an
@@ -590,8 +590,8 @@ public class LvlMazhabi : MonoBehaviour
                 do
                 {
                     if (i >= s.Length) break;
-                    ss.Add(unHash(s[i].Trim()));
-                    sh.Add(unHash(s[i].Trim()));
+                    word.Add(unHash(s[i].Trim()));
+                    helpWord.Add(unHash(s[i].Trim()));
                     i++;
                 }
                 while (i < s.Length && unHash(s[i].Trim()) != "#");
@@ -600,11 +600,11 @@ public class LvlMazhabi : MonoBehaviour
                 // If the file ends right after "#", this block's words are dropped and parsing
                 // stops.
                 if (i >= s.Length) break;
-                Grid.tWords.Add(ss);
-                Grid.helpWords.Add(sh);
+                Grid.tWords.Add(word);
+                Grid.helpWords.Add(helpWord);
                 // helpWords and helpWordsTemp receive the same list object, so later edits through
                 // one are visible through the other.
-                Grid.helpWordsTemp.Add(sh);
+                Grid.helpWordsTemp.Add(helpWord);
                 Grid.wordSources.Add(unHash(s[i].Trim()));
                 i++;
                 // Without an "ht" line the block ends here. The outer loop's increment then skips
@@ -615,7 +615,7 @@ public class LvlMazhabi : MonoBehaviour
                     do
                     {
                         if (i >= s.Length) break;
-                        sss.Add(unHash(s[i].Trim()));
+                        helpText.Add(unHash(s[i].Trim()));
                         i++;
                     }
                     while (i < s.Length && unHash(s[i].Trim()) != "ln");
@@ -627,7 +627,7 @@ public class LvlMazhabi : MonoBehaviour
                     // helpWords and wordSources already hold this block's entry, but helpTexts and
                     // levelNumbers do not.
                     if (!int.TryParse(unHash(s[i + 1].Trim()), out levelNumber)) break;
-                    Grid.helpTexts.Add(sss);
+                    Grid.helpTexts.Add(helpText);
                     i++;
                     Grid.levelNumbers.Add(levelNumber);
                     i++;

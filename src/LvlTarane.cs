@@ -629,19 +629,19 @@ public class LvlTarane : MonoBehaviour {
     IEnumerator LoadWordData2()
     {
         string filePath = Path.Combine(Application.persistentDataPath, "Tarane.txt");
-        string dataAsJson = null;
+        string fileText = null;
 
         if (filePath.Contains("://"))
         {
             WWW www = new WWW(filePath);
             yield return www;
-            dataAsJson = www.text;
+            fileText = www.text;
         }
         else
         {
-            dataAsJson = File.ReadAllText(filePath);
+            fileText = File.ReadAllText(filePath);
         }
-        spliter(dataAsJson.Trim());
+        spliter(fileText.Trim());
     }
     IEnumerator start(string scene)
     {

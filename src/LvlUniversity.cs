@@ -593,9 +593,9 @@ public class LvlUniversity : MonoBehaviour
 		university.Clear();
 		for(int i=0;i<tok.Length;i++)
 		{
-			List<string>l=new List<string>();
-			List<string>h=new List<string>();
-			List<string>tt=new List<string>();
+			List<string>word=new List<string>();
+			List<string>helpText=new List<string>();
+			List<string>helpWord=new List<string>();
 
 			// The file is a run of records, each line encoded with unHash. A record is "cls", its
 			// word lines up to "#", one word source line, then optionally "ht", help lines up to
@@ -610,8 +610,8 @@ public class LvlUniversity : MonoBehaviour
 				}
 				do
 				{
-					l.Add(unHash(tok[i].Trim()));
-					tt.Add(unHash(tok[i].Trim()));
+					word.Add(unHash(tok[i].Trim()));
+					helpWord.Add(unHash(tok[i].Trim()));
 					i=i+1;
 
 				}while(i<tok.Length && unHash(tok[i].Trim())!="#");
@@ -623,12 +623,12 @@ public class LvlUniversity : MonoBehaviour
 				// Nothing from a record is added until its "#" and source line have both been
 				// found. A file cut off inside the word block adds no partial entry to tWords,
 				// helpWords or wordSources.
-				Grid.tWords.Add(l);
-				Grid.helpWords.Add(tt);
-				// The same list object tt goes into both helpWords and helpWordsTemp. The trimming
+				Grid.tWords.Add(word);
+				Grid.helpWords.Add(helpWord);
+				// The same list object helpWord goes into both helpWords and helpWordsTemp. The trimming
 				// loop at the end reads from one and writes through the other into that shared
 				// list.
-				Grid.helpWordsTemp.Add(tt);
+				Grid.helpWordsTemp.Add(helpWord);
 				Grid.wordSources.Add(unHash(tok[i].Trim()));
 
 				i=i+1;
@@ -641,14 +641,14 @@ public class LvlUniversity : MonoBehaviour
 					}
 					do
 					{
-						h.Add(unHash(tok[i].Trim()));
+						helpText.Add(unHash(tok[i].Trim()));
 						i=i+1;
 
 					}while(i<tok.Length && unHash(tok[i].Trim())!="ln");
 					// helpTexts only gets an entry when the "ht" block is present. Its indices
 					// therefore match wordSources only if every record carries help text. The same
 					// holds for levelNumbers and university.
-					Grid.helpTexts.Add(h);
+					Grid.helpTexts.Add(helpText);
 					i=i+1;
 					int levelNumber;
 					// A missing or non-numeric level line ends the whole parse, not just this

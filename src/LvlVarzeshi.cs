@@ -468,9 +468,9 @@ public class LvlVarzeshi : MonoBehaviour {
 	/// Encodes the string to UTF-8 and decodes it back, returning text with the same characters.
 	/// </summary>
 	public string utf(string st) {
-		Encoding uTF8L = Encoding.UTF8;
-		byte[] bytes = uTF8L.GetBytes(st);
-		return uTF8L.GetString(bytes, 0, bytes.Length);
+		Encoding utf8 = Encoding.UTF8;
+		byte[] bytes = utf8.GetBytes(st);
+		return utf8.GetString(bytes, 0, bytes.Length);
 	}
 	/// <summary>
 	/// Turns each character code c into (c / 2) - 10 using integer division. For example, 194 and
@@ -500,9 +500,9 @@ public class LvlVarzeshi : MonoBehaviour {
 		Grid.tWords.Clear();
 		Grid.levelNumbers.Clear();
 		for (int i = 0; i < sts.Length; i++) {
-			List<string> j = new List<string>();
-			List<string> k = new List<string>();
-			List<string> t = new List<string>();
+			List<string> word = new List<string>();
+			List<string> helpText = new List<string>();
+			List<string> helpWord = new List<string>();
 			// Lines that come before a "cls" marker, or sit between records, are skipped.
 			if (unHash(sts[i].Trim()) == "cls") {
 				i++;
@@ -512,8 +512,8 @@ public class LvlVarzeshi : MonoBehaviour {
 				// The do-while always takes the line right after "cls" as a word, even when that
 				// line is "#".
 				do {
-					j.Add(unHash(sts[i].Trim()));
-					t.Add(unHash(sts[i].Trim()));
+					word.Add(unHash(sts[i].Trim()));
+					helpWord.Add(unHash(sts[i].Trim()));
 					i++;
 				} while (i < sts.Length && unHash(sts[i].Trim()) != "#");
 				i++;
@@ -523,10 +523,10 @@ public class LvlVarzeshi : MonoBehaviour {
 					break;
 				}
 				// tWords, helpWords and wordSources grow together, one entry per record. helpWords
-				// and helpWordsTemp hold the same list object t.
-				Grid.tWords.Add(j);
-				Grid.helpWords.Add(t);
-				Grid.helpWordsTemp.Add(t);
+				// and helpWordsTemp hold the same list object helpWord.
+				Grid.tWords.Add(word);
+				Grid.helpWords.Add(helpWord);
+				Grid.helpWordsTemp.Add(helpWord);
 				Grid.wordSources.Add(unHash(sts[i].Trim()));
 				i++;
 				// The help block is optional, so helpTexts and levelNumbers can end up shorter
@@ -537,7 +537,7 @@ public class LvlVarzeshi : MonoBehaviour {
 						break;
 					}
 					do {
-						k.Add(unHash(sts[i].Trim()));
+						helpText.Add(unHash(sts[i].Trim()));
 						i++;
 					} while (i < sts.Length && unHash(sts[i].Trim()) != "ln");
 					i++;
@@ -547,7 +547,7 @@ public class LvlVarzeshi : MonoBehaviour {
 					if (i >= sts.Length || !int.TryParse(unHash(sts[i].Trim()), out levelNumber)) {
 						break;
 					}
-					Grid.helpTexts.Add(k);
+					Grid.helpTexts.Add(helpText);
 					Grid.levelNumbers.Add(levelNumber);
 					i++;
 				}

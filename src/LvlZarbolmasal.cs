@@ -93,15 +93,16 @@ public class LvlZarbolmasal : MonoBehaviour
 
     public int getPanelNumberInLVL(int thisCategoriMaxLVL, ref int mod)
     {
-        // Worked example: 45 gives mr 2 and mod 2, so the result is 3. For 40, mr is 2 and mod is
-        // 2, so the result is also 3. mod is taken of the page count, not of the level count.
-        int mr = thisCategoriMaxLVL / 20;
-        mod = mr % 20;
+        // Worked example: 45 gives panelNumber 2 and mod 2, so the result is 3. For 40,
+        // panelNumber is 2 and mod is 2, so the result is also 3. mod is taken of the page count,
+        // not of the level count.
+        int panelNumber = thisCategoriMaxLVL / 20;
+        mod = panelNumber % 20;
         if (mod != 0)
         {
-            return mr + 1;
+            return panelNumber + 1;
         }
-        return mr;
+        return panelNumber;
     }
     void Awake()
     {

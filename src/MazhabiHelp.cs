@@ -40,8 +40,8 @@ public class MazhabiHelp : MonoBehaviour
             saveClass.gamesaver8.LoadGameData();
             // Only this category's max level counts here. Below 3 still shows the help if it has
             // not been seen.
-            int lvlFood=saveClass.gamesaver8.maxLvlMazhabi;
-            if (!saveClass.gamesaver.isMazhabiHelpSeen && lvlFood<3)
+            int maxLvl=saveClass.gamesaver8.maxLvlMazhabi;
+            if (!saveClass.gamesaver.isMazhabiHelpSeen && maxLvl<3)
             {
                 StartCoroutine(showHelp());
             }

@@ -855,36 +855,36 @@ public class RankingDaily : MonoBehaviour {
 
 			saveClass.gamesaver.LoadGameData ();
 
-			int deter = -1;
+			int index = -1;
 			for (int x = 0; x < jsonData.Count; x++) {
 				if ((""+jsonData[x]["user"]).Equals(saveClass.gamesaver.user) &&
 					(""+jsonData[x]["RandomCode"]).Equals(saveClass.gamesaver.id)) {
-					deter = x;
+					index = x;
 					break;
 				}
 			}
 
-			if (deter == -1) {
+			if (index == -1) {
 				yield break;
 			}
 
 
 			saveClass.gamesaver6.LoadGameData ();
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 1) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 1) {
 				first = true;
 				if (!saveClass.gamesaver6.daily) {
 					rankingDailyFirst1.gameObject.SetActive (false);
 					rankingDailyFirst.gameObject.SetActive (true);
 				}
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 2) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 2) {
 				secoend = true;
 				if (!saveClass.gamesaver6.daily) {
 					rankingDailySecond1.gameObject.SetActive (false);
 					rankingDailySecond.gameObject.SetActive (true);
 				}
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 3) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 3) {
 				third = true;
 				if (!saveClass.gamesaver6.daily) {
 					rankingDailyThird.gameObject.SetActive (true);
@@ -893,148 +893,148 @@ public class RankingDaily : MonoBehaviour {
 			}
 
 
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 4) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 4) {
 				imgGreen1.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 5) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 5) {
 				imgGreen2.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 6) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 6) {
 				imgGreen3.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 7) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 7) {
 				imgGreen4.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 8) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 8) {
 				imgGreen5.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 9) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 9) {
 				imgGreen6.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 10) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 10) {
 				imgGreen7.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 11) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 11) {
 				imgGreen8.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 12) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 12) {
 				imgGreen9.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 13) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 13) {
 				imgGreen10.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 14) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 14) {
 				imgGreen11.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 15) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 15) {
 				imgGreen12.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 16) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 16) {
 				imgGreen13.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 17) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 17) {
 				imgGreen14.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 18) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 18) {
 				imgGreen15.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 19) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 19) {
 				imgGreen16.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 20) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 20) {
 				imgGreen17.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 21) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 21) {
 				imgGreen18.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 22) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 22) {
 				imgGreen19.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 23) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 23) {
 				imgGreen20.SetActive (true);
 			}
 
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 24) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 24) {
 				imgGreen21.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 25) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 25) {
 				imgGreen22.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 26) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 26) {
 				imgGreen23.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 27) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 27) {
 				imgGreen24.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 28) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 28) {
 				imgGreen25.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 29) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 29) {
 				imgGreen26.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 30) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 30) {
 				imgGreen27.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 31) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 31) {
 				imgGreen28.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 32) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 32) {
 				imgGreen29.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 33) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 33) {
 				imgGreen30.SetActive (true);
 			}
 
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 34) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 34) {
 				imgGreen31.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 35) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 35) {
 				imgGreen32.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 36) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 36) {
 				imgGreen33.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 37) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 37) {
 				imgGreen34.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 38) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 38) {
 				imgGreen35.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 39) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 39) {
 				imgGreen36.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 40) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 40) {
 				imgGreen37.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 41) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 41) {
 				imgGreen38.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 42) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 42) {
 				imgGreen39.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 43) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 43) {
 				imgGreen40.SetActive (true);
 			}
 
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 44) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 44) {
 				imgGreen41.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 45) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 45) {
 				imgGreen42.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 46) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 46) {
 				imgGreen43.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 47) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 47) {
 				imgGreen44.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 48) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 48) {
 				imgGreen45.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 49) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 49) {
 				imgGreen46.SetActive (true);
 			}
-			if (int.Parse (("" + jsonData [deter] ["id"]) + "") == 50) {
+			if (int.Parse (("" + jsonData [index] ["id"]) + "") == 50) {
 				imgGreen47.SetActive (true);
 			}
 				
