@@ -800,7 +800,7 @@ public class LvlEnglish : MonoBehaviour {
 
 
         #region panel2
-        for (int i = 21; i < LvlGame2; i++)
+        for (int i = LvlGame1; i < LvlGame2; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -837,7 +837,7 @@ public class LvlEnglish : MonoBehaviour {
         #endregion
 
         #region panel3
-        for (int i = 41; i < LvlGame3; i++)
+        for (int i = LvlGame2; i < LvlGame3; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -877,7 +877,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel4
        
-        for (int i = 61; i < LvlGame4; i++)
+        for (int i = LvlGame3; i < LvlGame4; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -916,7 +916,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel5
      
-        for (int i = 81; i < LvlGame5; i++)
+        for (int i = LvlGame4; i < LvlGame5; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -955,7 +955,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel6
        
-        for (int i = 101; i < LvlGame6; i++)
+        for (int i = LvlGame5; i < LvlGame6; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -994,7 +994,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel7
   
-        for (int i = 121; i < LvlGame7; i++)
+        for (int i = LvlGame6; i < LvlGame7; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1033,7 +1033,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel8
       
-        for (int i = 141; i < LvlGame8; i++)
+        for (int i = LvlGame7; i < LvlGame8; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1071,7 +1071,7 @@ public class LvlEnglish : MonoBehaviour {
         #endregion
 
         #region panel9
-        for (int i = 161; i < LvlGame9; i++)
+        for (int i = LvlGame8; i < LvlGame9; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1109,7 +1109,7 @@ public class LvlEnglish : MonoBehaviour {
         #endregion
 
         #region panel10
-        for (int i = 181; i < LvlGame10; i++)
+        for (int i = LvlGame9; i < LvlGame10; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1148,7 +1148,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel11
     
-        for (int i = 201; i < LvlGame11; i++)
+        for (int i = LvlGame10; i < LvlGame11; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1186,7 +1186,7 @@ public class LvlEnglish : MonoBehaviour {
         #endregion
 
         #region panel12
-        for (int i = 221; i < LvlGame12; i++)
+        for (int i = LvlGame11; i < LvlGame12; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1224,7 +1224,7 @@ public class LvlEnglish : MonoBehaviour {
         #endregion
 
         #region panel13
-        for (int i = 241; i < LvlGame13; i++)
+        for (int i = LvlGame12; i < LvlGame13; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1263,7 +1263,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel14
       
-        for (int i = 261; i < LvlGame14; i++)
+        for (int i = LvlGame13; i < LvlGame14; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1302,7 +1302,7 @@ public class LvlEnglish : MonoBehaviour {
 
         #region panel15
      
-        for (int i = 281; i < LvlGame15; i++)
+        for (int i = LvlGame14; i < LvlGame15; i++)
         {
             Button btn = Instantiate<Button>(puzzleButton);
             btn.gameObject.name = "" + i;

@@ -782,7 +782,7 @@ public class LvlMazhabi : MonoBehaviour
                 level1Buttons[i].transform.SetParent(lvlpanel1, false);
             }
         }
-        for (int i = 21; i < LvlGame2; i++)
+        for (int i = LvlGame1; i < LvlGame2; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -818,7 +818,7 @@ public class LvlMazhabi : MonoBehaviour
         }
         // From page 3 on, locked buttons get no RemoveAllListeners call; they simply never receive
         // the click handler.
-        for (int i = 41; i < LvlGame3; i++)
+        for (int i = LvlGame2; i < LvlGame3; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -851,7 +851,7 @@ public class LvlMazhabi : MonoBehaviour
                 level3Buttons[i].transform.SetParent(lvlpanel3, false);
             }
         }
-        for (int i = 61; i < LvlGame4; i++)
+        for (int i = LvlGame3; i < LvlGame4; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -884,7 +884,7 @@ public class LvlMazhabi : MonoBehaviour
                 level4Buttons[i].transform.SetParent(lvlpanel4, false);
             }
         }
-        for (int i = 81; i < LvlGame5; i++)
+        for (int i = LvlGame4; i < LvlGame5; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -917,7 +917,7 @@ public class LvlMazhabi : MonoBehaviour
                 level5Buttons[i].transform.SetParent(lvlpanel5, false);
             }
         }
-        for (int i = 101; i < LvlGame6; i++)
+        for (int i = LvlGame5; i < LvlGame6; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -950,7 +950,7 @@ public class LvlMazhabi : MonoBehaviour
                 level6Buttons[i].transform.SetParent(lvlpanel6, false);
             }
         }
-        for (int i = 121; i < LvlGame7; i++)
+        for (int i = LvlGame6; i < LvlGame7; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -983,7 +983,7 @@ public class LvlMazhabi : MonoBehaviour
                 level7Buttons[i].transform.SetParent(lvlpanel7, false);
             }
         }
-        for (int i = 141; i < LvlGame8; i++)
+        for (int i = LvlGame7; i < LvlGame8; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1016,7 +1016,7 @@ public class LvlMazhabi : MonoBehaviour
                 level8Buttons[i].transform.SetParent(lvlpanel8, false);
             }
         }
-        for (int i = 161; i < LvlGame9; i++)
+        for (int i = LvlGame8; i < LvlGame9; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1049,7 +1049,7 @@ public class LvlMazhabi : MonoBehaviour
                 level9Buttons[i].transform.SetParent(lvlpanel9, false);
             }
         }
-        for (int i = 181; i < LvlGame10; i++)
+        for (int i = LvlGame9; i < LvlGame10; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1082,7 +1082,7 @@ public class LvlMazhabi : MonoBehaviour
                 level10Buttons[i].transform.SetParent(lvlpanel10, false);
             }
         }
-        for (int i = 201; i < LvlGame11; i++)
+        for (int i = LvlGame10; i < LvlGame11; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1115,7 +1115,7 @@ public class LvlMazhabi : MonoBehaviour
                 level11Buttons[i].transform.SetParent(lvlpanel11, false);
             }
         }
-        for (int i = 221; i < LvlGame12; i++)
+        for (int i = LvlGame11; i < LvlGame12; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1148,7 +1148,7 @@ public class LvlMazhabi : MonoBehaviour
                 level12Buttons[i].transform.SetParent(lvlpanel12, false);
             }
         }
-        for (int i = 241; i < LvlGame13; i++)
+        for (int i = LvlGame12; i < LvlGame13; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1181,7 +1181,7 @@ public class LvlMazhabi : MonoBehaviour
                 level13Buttons[i].transform.SetParent(lvlpanel13, false);
             }
         }
-        for (int i = 261; i < LvlGame14; i++)
+        for (int i = LvlGame13; i < LvlGame14; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1214,7 +1214,7 @@ public class LvlMazhabi : MonoBehaviour
                 level14Buttons[i].transform.SetParent(lvlpanel14, false);
             }
         }
-        for (int i = 281; i < LvlGame15; i++)
+        for (int i = LvlGame14; i < LvlGame15; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;

@@ -705,7 +705,7 @@ public class LvlTarane : MonoBehaviour {
                 v.transform.SetParent(lvlpanel1, false);
             }
         }
-        for (int i = 21; i < LvlGame2; i++)
+        for (int i = LvlGame1; i < LvlGame2; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -741,7 +741,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 41; i < LvlGame3; i++)
+        for (int i = LvlGame2; i < LvlGame3; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -777,7 +777,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 61; i < LvlGame4; i++)
+        for (int i = LvlGame3; i < LvlGame4; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -813,7 +813,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 81; i < LvlGame5; i++)
+        for (int i = LvlGame4; i < LvlGame5; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -849,7 +849,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 101; i < LvlGame6; i++)
+        for (int i = LvlGame5; i < LvlGame6; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -885,7 +885,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 121; i < LvlGame7; i++)
+        for (int i = LvlGame6; i < LvlGame7; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -921,7 +921,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 141; i < LvlGame8; i++)
+        for (int i = LvlGame7; i < LvlGame8; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -957,7 +957,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 161; i < LvlGame9; i++)
+        for (int i = LvlGame8; i < LvlGame9; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -993,7 +993,7 @@ public class LvlTarane : MonoBehaviour {
 
             }
         }
-        for (int i = 181; i < LvlGame10; i++)
+        for (int i = LvlGame9; i < LvlGame10; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1029,7 +1029,7 @@ public class LvlTarane : MonoBehaviour {
             }
 
         }
-        for (int i = 201; i < LvlGame11; i++)
+        for (int i = LvlGame10; i < LvlGame11; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1066,7 +1066,7 @@ public class LvlTarane : MonoBehaviour {
             }
 
         }
-        for (int i = 221; i < LvlGame12; i++)
+        for (int i = LvlGame11; i < LvlGame12; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1101,7 +1101,7 @@ public class LvlTarane : MonoBehaviour {
                 v.transform.SetParent(lvlpanel12, false);
             }
         }
-        for (int i = 241; i < LvlGame13; i++)
+        for (int i = LvlGame12; i < LvlGame13; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1136,7 +1136,7 @@ public class LvlTarane : MonoBehaviour {
                 v.transform.SetParent(lvlpanel13, false);
             }
         }
-        for (int i = 261; i < LvlGame14; i++)
+        for (int i = LvlGame13; i < LvlGame14; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1171,7 +1171,7 @@ public class LvlTarane : MonoBehaviour {
                 v.transform.SetParent(lvlpanel14, false);
             }
         }
-        for (int i = 281; i < LvlGame15; i++)
+        for (int i = LvlGame14; i < LvlGame15; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;

@@ -675,7 +675,7 @@ public class LvlVarzeshi : MonoBehaviour {
 			}
 		}
 
-		for (int i = 21; i <  LvlGame2; i++) {
+		for (int i = LvlGame1; i <  LvlGame2; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -705,7 +705,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel2 , false );
 			}
 		}
-		for (int i = 41; i <  LvlGame3; i++) {
+		for (int i = LvlGame2; i <  LvlGame3; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -736,7 +736,7 @@ public class LvlVarzeshi : MonoBehaviour {
 			}
 		}
 
-		for (int i = 61; i <  LvlGame4; i++) {
+		for (int i = LvlGame3; i <  LvlGame4; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -767,7 +767,7 @@ public class LvlVarzeshi : MonoBehaviour {
 			}
 		}
 
-		for (int i = 81; i <  LvlGame5; i++) {
+		for (int i = LvlGame4; i <  LvlGame5; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -798,7 +798,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel5 , false);
 			}
 		}
-		for (int i = 101; i <  LvlGame6; i++) {
+		for (int i = LvlGame5; i <  LvlGame6; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -829,7 +829,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel6 , false);
 			}
 		}
-		for (int i = 121; i <  LvlGame7; i++) {
+		for (int i = LvlGame6; i <  LvlGame7; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -861,7 +861,7 @@ public class LvlVarzeshi : MonoBehaviour {
 			}
 		}
 
-		for (int i = 141; i <  LvlGame8; i++) {
+		for (int i = LvlGame7; i <  LvlGame8; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -893,7 +893,7 @@ public class LvlVarzeshi : MonoBehaviour {
 			}
 		}
 
-		for (int i = 161; i <  LvlGame9; i++) {
+		for (int i = LvlGame8; i <  LvlGame9; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -924,7 +924,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel9 , false);
 			}
 		}
-		for (int i = 181; i <  LvlGame10; i++) {
+		for (int i = LvlGame9; i <  LvlGame10; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -958,7 +958,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 
 
-		for (int i = 201; i <  LvlGame11; i++) {
+		for (int i = LvlGame10; i <  LvlGame11; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -989,7 +989,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel11 , false);
 			}
 		}
-		for (int i = 221; i <  LvlGame12; i++) {
+		for (int i = LvlGame11; i <  LvlGame12; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -1021,7 +1021,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel12 , false);
 			}
 		}
-		for (int i = 241; i <  LvlGame13; i++) {
+		for (int i = LvlGame12; i <  LvlGame13; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -1053,7 +1053,7 @@ public class LvlVarzeshi : MonoBehaviour {
 
 			}
 		}
-		for (int i = 261; i <  LvlGame14; i++) {
+		for (int i = LvlGame13; i <  LvlGame14; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;
@@ -1084,7 +1084,7 @@ public class LvlVarzeshi : MonoBehaviour {
 				button.transform.SetParent(lvlpanel14 , false);
 			}
 		}
-		for (int i = 281; i <  LvlGame15; i++) {
+		for (int i = LvlGame14; i <  LvlGame15; i++) {
 			//duplicate button
 			Button btn = Instantiate(puzzleButton);
 			btn.gameObject.name = "" + i;

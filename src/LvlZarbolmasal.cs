@@ -802,7 +802,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel1, false);
             }
         }
-        for (int i = 21; i < LvlGame2; i++)
+        for (int i = LvlGame1; i < LvlGame2; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -838,7 +838,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel2, false);
             }
         }
-        for (int i = 41; i < LvlGame3; i++)
+        for (int i = LvlGame2; i < LvlGame3; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -873,7 +873,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel3, false);
             }
         }
-        for (int i = 61; i < LvlGame4; i++)
+        for (int i = LvlGame3; i < LvlGame4; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -908,7 +908,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel4, false);
             }
         }
-        for (int i = 81; i < LvlGame5; i++)
+        for (int i = LvlGame4; i < LvlGame5; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -943,7 +943,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel5, false);
             }
         }
-        for (int i = 101; i < LvlGame6; i++)
+        for (int i = LvlGame5; i < LvlGame6; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -978,7 +978,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel6, false);
             }
         }
-        for (int i = 121; i < LvlGame7; i++)
+        for (int i = LvlGame6; i < LvlGame7; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1013,7 +1013,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel7, false);
             }
         }
-        for (int i = 141; i < LvlGame8; i++)
+        for (int i = LvlGame7; i < LvlGame8; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1048,7 +1048,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel8, false);
             }
         }
-        for (int i = 161; i < LvlGame9; i++)
+        for (int i = LvlGame8; i < LvlGame9; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1083,7 +1083,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel9, false);
             }
         }
-        for (int i = 181; i < LvlGame10; i++)
+        for (int i = LvlGame9; i < LvlGame10; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1118,7 +1118,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel10, false);
             }
         }
-        for (int i = 201; i < LvlGame11; i++)
+        for (int i = LvlGame10; i < LvlGame11; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1153,7 +1153,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel11, false);
             }
         }
-        for (int i = 221; i < LvlGame12; i++)
+        for (int i = LvlGame11; i < LvlGame12; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1188,7 +1188,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel12, false);
             }
         }
-        for (int i = 241; i < LvlGame13; i++)
+        for (int i = LvlGame12; i < LvlGame13; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1223,7 +1223,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel13, false);
             }
         }
-        for (int i = 261; i < LvlGame14; i++)
+        for (int i = LvlGame13; i < LvlGame14; i++)
         {
 
             Button btn = Instantiate(puzzleButton);
@@ -1258,7 +1258,7 @@ public class LvlZarbolmasal : MonoBehaviour
                 btn.transform.SetParent(lvlpanel14, false);
             }
         }
-        for (int i = 281; i < LvlGame15; i++)
+        for (int i = LvlGame14; i < LvlGame15; i++)
         {
 
             Button btn = Instantiate(puzzleButton);

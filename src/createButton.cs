@@ -766,7 +766,7 @@ public class createButton : MonoBehaviour
         }
         
 
-        for (int i = 21; i < LvlGame2; i++)
+        for (int i = LvlGame1; i < LvlGame2; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -807,7 +807,7 @@ public class createButton : MonoBehaviour
         }
         
 
-        for (int i = 41; i < LvlGame3; i++)
+        for (int i = LvlGame2; i < LvlGame3; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -846,7 +846,7 @@ public class createButton : MonoBehaviour
         }
         
 
-        for (int i = 61; i < LvlGame4; i++)
+        for (int i = LvlGame3; i < LvlGame4; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -885,7 +885,7 @@ public class createButton : MonoBehaviour
         }
         
 
-        for (int i = 81; i < LvlGame5; i++)
+        for (int i = LvlGame4; i < LvlGame5; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -922,7 +922,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel5, false);
             }
         }
-        for (int i = 101; i < LvlGame6; i++)
+        for (int i = LvlGame5; i < LvlGame6; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -959,7 +959,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel6, false);
             }
         }
-        for (int i = 121; i < LvlGame7; i++)
+        for (int i = LvlGame6; i < LvlGame7; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -996,7 +996,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel7, false);
             }
         }
-        for (int i = 141; i < LvlGame8; i++)
+        for (int i = LvlGame7; i < LvlGame8; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1033,7 +1033,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel8, false);
             }
         }
-        for (int i = 161; i < LvlGame9; i++)
+        for (int i = LvlGame8; i < LvlGame9; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1070,7 +1070,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel9, false);
             }
         }
-        for (int i = 181; i < LvlGame10; i++)
+        for (int i = LvlGame9; i < LvlGame10; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1107,7 +1107,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel10, false);
             }
         }
-        for (int i = 201; i < LvlGame11; i++)
+        for (int i = LvlGame10; i < LvlGame11; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1144,7 +1144,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel11, false);
             }
         }
-        for (int i = 221; i < LvlGame12; i++)
+        for (int i = LvlGame11; i < LvlGame12; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1181,7 +1181,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel12, false);
             }
         }
-        for (int i = 241; i < LvlGame13; i++)
+        for (int i = LvlGame12; i < LvlGame13; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1218,7 +1218,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel13, false);
             }
         }
-        for (int i = 261; i < LvlGame14; i++)
+        for (int i = LvlGame13; i < LvlGame14; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
@@ -1255,7 +1255,7 @@ public class createButton : MonoBehaviour
                 g.transform.SetParent(lvlpanel14, false);
             }
         }
-        for (int i = 281; i < LvlGame15; i++)
+        for (int i = LvlGame14; i < LvlGame15; i++)
         {
             Button btn = Instantiate(puzzleButton);
             btn.gameObject.name = "" + i;
