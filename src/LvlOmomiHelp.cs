@@ -133,49 +133,49 @@ public class LvlOmomiHelp : MonoBehaviour
     /// </summary>
     public void spliter(string st)
     {
-        string[] files = st.Split('\n');
+        string[] lines = st.Split('\n');
         Grid.wordSources.Clear();
         Grid.helpTexts.Clear();
         Grid.helpWords.Clear();
         Grid.helpWordsTemp.Clear();
         Grid.tWords.Clear();
         Grid.levelNumbers.Clear();
-        for (int i = 0; i < files.Length; i++)
+        for (int i = 0; i < lines.Length; i++)
         {
 
-            List<string> list = new List<string>();
-            List<string> list3 = new List<string>();
-            List<string> list2 = new List<string>();
-            if (unHash(files[i].Trim()) == "cls")
+            List<string> word = new List<string>();
+            List<string> helpText = new List<string>();
+            List<string> helpWord = new List<string>();
+            if (unHash(lines[i].Trim()) == "cls")
             {
                 // These loops advance i with no bounds check, so a block without its "#" or "ln"
-                // terminator runs past the end of files.
+                // terminator runs past the end of lines.
                 i++;
                 do
                 {
-                    list.Add(unHash(files[i].Trim()));
-                    list2.Add(unHash(files[i].Trim()));
+                    word.Add(unHash(lines[i].Trim()));
+                    helpWord.Add(unHash(lines[i].Trim()));
                     i++;
-                } while (unHash(files[i].Trim()) != "#");
+                } while (unHash(lines[i].Trim()) != "#");
                 i++;
-                Grid.tWords.Add(list);
-                Grid.helpWords.Add(list2);
-                // helpWords and helpWordsTemp hold the same list2 instance.
-                Grid.helpWordsTemp.Add(list2);
-                Grid.wordSources.Add(unHash(files[i].Trim()));
+                Grid.tWords.Add(word);
+                Grid.helpWords.Add(helpWord);
+                // helpWords and helpWordsTemp hold the same helpWord instance.
+                Grid.helpWordsTemp.Add(helpWord);
+                Grid.wordSources.Add(unHash(lines[i].Trim()));
                 i++;
-                if (i < files.Length && unHash(files[i].Trim()) == "ht")
+                if (i < lines.Length && unHash(lines[i].Trim()) == "ht")
                 {
                     i++;
                     do
                     {
-                        list3.Add(unHash(files[i].Trim()));
+                        helpText.Add(unHash(lines[i].Trim()));
                         i++;
-                    } while (unHash(files[i].Trim()) != "ln");
-                    Grid.helpTexts.Add(list3);
+                    } while (unHash(lines[i].Trim()) != "ln");
+                    Grid.helpTexts.Add(helpText);
                     i++;
                     // Throws FormatException if the decoded line is not an integer.
-                    Grid.levelNumbers.Add(System.Convert.ToInt32(unHash(files[i].Trim())));
+                    Grid.levelNumbers.Add(System.Convert.ToInt32(unHash(lines[i].Trim())));
                     i++;
                 }
 
