@@ -177,12 +177,7 @@ public class CategoryTests
     public void ALevelFileTheServerFailsToSendKeepsTheFileAndShowsTheFailurePanel()
     {
         using var g = At("LvlTarane");
-        // a server that sends the level count but has no level files (404)
-        var dir = Directory.CreateDirectory(Path.Combine(g.Data, "server")).FullName;
-        File.Copy(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/settings.json"), Path.Combine(dir, "settings.json"));
-        using var s = new GameServer.Server(dir);
-        s.Start();
-        Engine.HostMap["203.0.113.10"] = s.BaseUrl;
+        using var s = MainMenuTests.Server(g);  // sends the level count but has no level files (404)
         var before = File.ReadAllText(Path.Combine(g.Data, "Tarane.txt"));
         g.Do("click reloadLvlsTarane.btbt", "wait 11");
         Assert.Contains("shown downloadFailPanel", g.Screen);

@@ -21,11 +21,11 @@ public class MainMenuTests
     }
 
     // a second server stand-in for the game's address, its settings changed by one replacement
-    static GameServer.Server Server(Game g, string from, string to)
+    internal static GameServer.Server Server(Game g, string from = null, string to = null)
     {
         var dir = Directory.CreateDirectory(Path.Combine(g.Data, "server")).FullName;
-        File.WriteAllText(Path.Combine(dir, "settings.json"), File.ReadAllText(
-            Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/settings.json")).Replace(from, to));
+        var settings = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "../stubs/GameServer/settings.json"));
+        File.WriteAllText(Path.Combine(dir, "settings.json"), from == null ? settings : settings.Replace(from, to));
         var s = new GameServer.Server(dir);
         s.Start();
         Engine.HostMap["203.0.113.10"] = s.BaseUrl;
