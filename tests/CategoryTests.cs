@@ -154,10 +154,14 @@ public class CategoryTests
         Assert.Contains("shown ReloadBtnOnOff", g.Screen);
     }
 
-    [Fact]
-    public void AFailedDownloadShowsTheFailurePanelAndKeepsTheFile()
+    // Offline, or with a server that sends the level count but not the level file (404).
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void AFailedDownloadShowsTheFailurePanelAndKeepsTheFile(bool serverUp)
     {
-        using var g = At("LvlTarane", hostMap: "203.0.113.10=http://127.0.0.1:9");
+        using var g = At("LvlTarane", hostMap: serverUp ? null : "203.0.113.10=http://127.0.0.1:9");
+        using var s = serverUp ? MainMenuTests.Server(g) : null;
         var before = File.ReadAllText(Path.Combine(g.Data, "Tarane.txt"));
         g.Do("click reloadLvlsTarane.btbt", "wait 11");
         Assert.Contains("shown downloadFailPanel", g.Screen);
@@ -171,17 +175,6 @@ public class CategoryTests
         var before = File.ReadAllText(Path.Combine(g.Data, "Omomi.txt"));
         g.Do("click createButton.reLoadBtn", "wait 1");
         Assert.Equal(before, File.ReadAllText(Path.Combine(g.Data, "Omomi.txt")));
-    }
-
-    [Fact]
-    public void ALevelFileTheServerFailsToSendKeepsTheFileAndShowsTheFailurePanel()
-    {
-        using var g = At("LvlTarane");
-        using var s = MainMenuTests.Server(g);  // sends the level count but has no level files (404)
-        var before = File.ReadAllText(Path.Combine(g.Data, "Tarane.txt"));
-        g.Do("click reloadLvlsTarane.btbt", "wait 11");
-        Assert.Contains("shown downloadFailPanel", g.Screen);
-        Assert.Equal(before, File.ReadAllText(Path.Combine(g.Data, "Tarane.txt")));
     }
 
     [Fact]
