@@ -4656,12 +4656,14 @@ public class Grid : MonoBehaviour
                         i = Random.Range(0, helpWords[lvl][j].Length);
                         k = i;
                     } while (helpWords[lvl][j][i] == '-');
-                    // Finds the answer row whose label reads j + 1. Only one digit is read, so
-                    // word numbers from 10 on are never matched and r stays at j.
+                    // Finds the answer row whose label reads j + 1 (English labels sit in column 0
+                    // of Tt, as "1."). Only one digit is read, so word numbers from 10 on are never
+                    // matched and r stays at j.
                     for (var z = 0; z < 6; z++)
                     {
-                        if (nums[z].text.Contains(".") &&
-                            Convert.ToInt32(nums[z].text[1] + string.Empty) == j + 1)
+                        Text label = CategoryNum == 6 ? Tt[z, 0] : nums[z];
+                        if (label.text.Contains(".") &&
+                            Convert.ToInt32(label.text[CategoryNum == 6 ? 0 : 1] + string.Empty) == j + 1)
                         {
                             r = z;
                             print("rand=" + z);
@@ -4670,11 +4672,12 @@ public class Grid : MonoBehaviour
 
                     print("rand=" + r);
 
-                    // Words longer than 6 letters continue on the next row, so letter 7 (i = 6)
-                    // goes to column 0 of the row below.
-                    if (i > 5)
+                    // Words longer than a row (6 letters, 5 in English) continue on the next row,
+                    // so letter 7 (i = 6; in English letter 6, i = 5) goes to the row below.
+                    int rowLength = CategoryNum == 6 ? 5 : 6;
+                    if (i >= rowLength)
                     {
-                        k = i - 6;
+                        k = i - rowLength;
                         r = r + 1;
                     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -140,6 +141,23 @@ public class PuzzleTests
         g.Do("click Grid.method 3");
         Assert.Contains("shown NoBalootPanel", g.Screen);
         Assert.Equal(225, g.Saves.gamesaver.BalootCount);
+    }
+
+    // English rows hold five letters after the number: ORANGE's E goes to the next row, CAT to the row after.
+    [Fact]
+    public void EnglishLetterHintsWrapALongAnswerAndFindTheNextAnswersRow()
+    {
+        using var g = Puzzle(6, 0, s =>
+        {
+            s.gamesaver.isCoreHelpSeen = true;
+            s.gamesaver.BalootCount = 900;
+            File.WriteAllLines(Path.Combine(Application.persistentDataPath, "English.txt"), new[] { "cls", "ORANGE", "CAT", "#", "TNAREGOCA", "ht", "A fruit", "A pet", "ln", "1" }
+                .Select(line => new string(line.Select(c => (char)((c + 10) * 2)).ToArray())));
+        });
+        for (int i = 0; i < 9; i++) g.Do("click Grid.method 1");
+        Assert.Contains("text T00: G\ntext T01: N\ntext T02: A\ntext T03: R\ntext T04: O\ntext T05: 1.\n", g.Screen);
+        Assert.Contains("text T14: E\n", g.Screen);
+        Assert.Contains("text T22: T\ntext T23: A\ntext T24: C\ntext T25: 2.\n", g.Screen);
     }
 
     [Fact]
