@@ -4334,13 +4334,14 @@ public class Grid : MonoBehaviour
             }
         }
         // New arrays, all false, sized to the answer count, so no hint state carries over from the
-        // last level.
+        // last level; the word and clue buttons that Update greyed out are on again.
         wordHelpNumber = new bool[tWords[lvl].Count];
         TextHelpNumber = new bool[tWords[lvl].Count];
         for (int i = 0; i < tWords[lvl].Count; i++)
         {
             wordHelpNumber[i] = TextHelpNumber[i] = false;
         }
+        kalameBtn.interactable = sarnakhBtn.interactable = true;
 
         HelpNumber = 0;
         setUnderLine(helpWords[lvl]);

@@ -160,6 +160,17 @@ public class PuzzleTests
         Assert.Contains("text T22: T\ntext T23: A\ntext T24: C\ntext T25: 2.\n", g.Screen);
     }
 
+    // Every word shown by hints greys out the word and clue buttons; the next level has its own.
+    [Fact]
+    public void TheWordAndClueButtonsComeBackOnTheNextLevel()
+    {
+        using var g = Puzzle(0, 0, s => { s.gamesaver.isCoreHelpSeen = true; s.gamesaver.BalootCount = 300; });
+        g.Do("click Grid.method 3", "wait 1");
+        Assert.Contains("button sarnakhBtn (off)\nbutton kalameBtn (off)\n", g.Screen);
+        g.Do(Drag(g, "11 10 01 00"), "wait 1", "click Grid.next", "wait 1");
+        Assert.Contains("button sarnakhBtn\nbutton kalameBtn\n", g.Screen);
+    }
+
     [Fact]
     public void VideosPayAClueFiftyCoinsAndTheLevelsCoinsAgain()
     {
